@@ -1,0 +1,413 @@
+using MIDB;
+using System.Linq;
+
+namespace DBConversion
+{
+	/// <summary>
+	/// Maps one fixed-width admission record for the 2005 to 2007 submission years onto named
+	/// fields. Every field is listed in one contiguous run with no gaps or overlaps, so a change to
+	/// one width shifts every field after it.
+	/// </summary>
+	public static class MHRS_Layout_Admission_2005_2007
+	{
+		/// <summary>
+		/// Fills the given layout in place: the header properties first, then one entry per field
+		/// in column order. Nothing is returned, and the caller owns the layout. Calling this twice
+		/// on the same layout adds every field a second time.
+		/// </summary>
+		public static void Execute (IModuleLayout layout)
+		{
+			// The submission type identifier is used exactly as declared in the enum, spelling
+			// included. Changing it here without changing the enum member will not compile.
+			layout.AppID = SubmissionType.MHRS_Admisison;
+			// The inclusive year range 2005 to 2007 ties this layout to those submission years.
+			// Files from other years are expected to use a different layout, since positions here
+			// are fixed.
+			layout.StartYear = 2005;
+			layout.EndYear = 2007;
+			// Marks the source as fixed-width text rather than XML, so fields are cut by position
+			// and length alone.
+			layout.IsXML = false;
+
+			// Start positions are 1-based. This field covers columns 1 and 2, so the next field
+			// starts at 1 + 2 = 3. The rule for the whole list is that each start equals the
+			// previous start plus the previous length. Keep it when inserting or resizing a field,
+			// or every later field will read from the wrong columns.
+			layout.Add(new RecordLayout ("Z1", "Z1", "Record type", 0, 1, 2, 1));
+			// The last argument is the field's order. It rises by exactly 1 per field, from 1 here
+			// to 321 at the end, and follows the same sequence as the start positions. Renumber
+			// every later field if one is inserted or removed in the middle.
+			layout.Add(new RecordLayout ("X1", "X1", "Record ID", 0, 3, 10, 2));
+			layout.Add(new RecordLayout ("X2", "X2", "Submission Type", 0, 13, 1, 3));
+			// Three columns, 14 to 16. The province/territory code that follows also takes three
+			// columns, 17 to 19.
+			layout.Add(new RecordLayout ("X10", "X10", "Country of Residence", 0, 14, 3, 4));
+			layout.Add(new RecordLayout ("X20", "X20", "Province/territory issuing Health Card Number", 0, 17, 3, 5));
+			// Identifier fields like this one, the chart number and the case record number are
+			// each 12 columns wide. This one covers 20 to 31, the chart number starts at 32, and
+			// the case record number covers 44 to 55.
+			layout.Add(new RecordLayout ("AA2", "AA2", "Health Card Number", 0, 20, 12, 6));
+			layout.Add(new RecordLayout ("X30", "X30", "Chart Number", 0, 32, 12, 7));
+			layout.Add(new RecordLayout ("AA3", "AA3", "Case Record Number", 0, 44, 12, 8));
+			layout.Add(new RecordLayout ("AA5", "AA5", "Unit Identifier", 0, 56, 2, 9));
+			layout.Add(new RecordLayout ("BB1", "BB1", "Sex", 0, 58, 1, 10));
+			// Dates in this layout take 8 columns. Birthdate covers 59 to 66, and the
+			// single-column flag that follows starts at 67.
+			layout.Add(new RecordLayout ("BB2", "BB2", "Birthdate", 0, 59, 8, 11));
+			layout.Add(new RecordLayout ("X40", "X40", "Estimated Birthdate", 0, 67, 1, 12));
+			layout.Add(new RecordLayout ("BB3", "BB3", "Marital Status", 0, 68, 1, 13));
+			layout.Add(new RecordLayout ("BB4", "BB4", "Language", 0, 69, 3, 14));
+			layout.Add(new RecordLayout ("BB5", "BB5", "Education", 0, 72, 1, 15));
+			// The income items are a block of single-column fields from 73 to 79, one column per
+			// item, in the same order as the order numbers 16 to 22.
+			layout.Add(new RecordLayout ("BB6a", "BB6a", "Income - Employment", 0, 73, 1, 16));
+			layout.Add(new RecordLayout ("BB6b", "BB6b", "Income - Employment Insurance", 0, 74, 1, 17));
+			layout.Add(new RecordLayout ("BB6c", "BB6c", "Income - Pension", 0, 75, 1, 18));
+			layout.Add(new RecordLayout ("BB6d", "BB6d", "Income - Social Assistance", 0, 76, 1, 19));
+			layout.Add(new RecordLayout ("BB6e", "BB6e", "Income - Disability Insurance", 0, 77, 1, 20));
+			layout.Add(new RecordLayout ("BB6f", "BB6f", "Income - Other", 0, 78, 1, 21));
+			layout.Add(new RecordLayout ("BB6g", "BB6g", "Income - No Income", 0, 79, 1, 22));
+			// The payment responsibility items are nine single-column fields from 80 to 88. Adding
+			// or removing one changes every later start.
+			layout.Add(new RecordLayout ("X50a", "X50a", "Responsibility for Payment - Province/territorial responsibility", 0, 80, 1, 23));
+			layout.Add(new RecordLayout ("X50b", "X50b", "Responsibility for Payment - Worker's compensation Board (WCB/WSIB)", 0, 81, 1, 24));
+			layout.Add(new RecordLayout ("X50c", "X50c", "Responsibility for Payment - Other province/territory (resident of Canada)", 0, 82, 1, 25));
+			layout.Add(new RecordLayout ("X50d", "X50d", "Responsibility for Payment - Dept. of Veteran Affairs(DVA)", 0, 83, 1, 26));
+			layout.Add(new RecordLayout ("X50e", "X50e", "Responsibility for Payment - First National and Inuit Health Branch(FNIHB)", 0, 84, 1, 27));
+			layout.Add(new RecordLayout ("X50f", "X50f", "Responsibility for Payment - Other (RCMP, Canadian Armed Forces, federal penitentiary inmate, refugee)", 0, 85, 1, 28));
+			layout.Add(new RecordLayout ("X50g", "X50g", "Responsibility for Payment - Cdn Resident, self pay", 0, 86, 1, 29));
+			layout.Add(new RecordLayout ("X50h", "X50h", "Responsibility for Payment - Other country, self pay", 0, 87, 1, 30));
+			layout.Add(new RecordLayout ("X50i", "X50i", "Responsibility for Payment - Unknown", 0, 88, 1, 31));
+			layout.Add(new RecordLayout ("BB7", "BB7", "Aboriginal Origin", 0, 89, 1, 32));
+			// The 8-column admission date covers 90 to 97, which places the first
+			// reason-for-admission item at 98.
+			layout.Add(new RecordLayout ("CC1", "CC1", "Date Stay Began (Admission Date)", 0, 90, 8, 33));
+			layout.Add(new RecordLayout ("CC2a", "CC2a", "Reason for Admission - Threat or danger to self", 0, 98, 1, 34));
+			layout.Add(new RecordLayout ("CC2b", "CC2b", "Reason for Admission - Threat or danger to others", 0, 99, 1, 35));
+			layout.Add(new RecordLayout ("CC2c", "CC2c", "Reason for Admission - Inability to care for self due to mental illness", 0, 100, 1, 36));
+			layout.Add(new RecordLayout ("CC2d", "CC2d", "Reason for Admission - Problem with addiction/dependency", 0, 101, 1, 37));
+			layout.Add(new RecordLayout ("CC2e", "CC2e", "Reason for Admission - Specific psych symptoms", 0, 102, 1, 38));
+			layout.Add(new RecordLayout ("CC2f", "CC2f", "Reason for Admission - Justice System", 0, 103, 1, 39));
+			layout.Add(new RecordLayout ("CC2g", "CC2g", "Reason for Admission - Other", 0, 104, 1, 40));
+			// Six columns, 105 to 110, followed by a one-column field at 111.
+			layout.Add(new RecordLayout ("X60", "X60", "Postal Code of Prior Primary Residence", 0, 105, 6, 41));
+			layout.Add(new RecordLayout ("CC3", "CC3", "Who Lived with at Admission", 0, 111, 1, 42));
+			// Two columns, 112 and 113. The next field starts at 114.
+			layout.Add(new RecordLayout ("CC4", "CC4", "Prior Residential Status", 0, 112, 2, 43));
+			// Five columns, 114 to 118, the same width as the facility number at the end of the
+			// record.
+			layout.Add(new RecordLayout ("X65", "X65", "Referred From Facility #", 0, 114, 5, 44));
+			layout.Add(new RecordLayout ("CC5", "CC5", "Residential Stability", 0, 119, 1, 45));
+			layout.Add(new RecordLayout ("DD1", "DD1", "Number of Psych Admits (recent)", 0, 120, 1, 46));
+			layout.Add(new RecordLayout ("DD2", "DD2", "Number of Psych Admits (lifetime)", 0, 121, 1, 47));
+			layout.Add(new RecordLayout ("DD3", "DD3", "Time Since Last Discharge", 0, 122, 1, 48));
+			layout.Add(new RecordLayout ("DD4", "DD4", "Amount of Time Hospitalized", 0, 123, 1, 49));
+			layout.Add(new RecordLayout ("DD5", "DD5", "Contact with Community Mental Health", 0, 124, 1, 50));
+			layout.Add(new RecordLayout ("DD6", "DD6", "Age at First Hospitalization", 0, 125, 1, 51));
+			// The 8-column assessment date covers 126 to 133. Every field from here up to the
+			// batch fields is a single column unless its length says otherwise.
+			layout.Add(new RecordLayout ("A1", "A1", "Assessment Reference Date", 0, 126, 8, 52));
+			layout.Add(new RecordLayout ("A2", "A2", "Reason for Assessment", 0, 134, 1, 53));
+			layout.Add(new RecordLayout ("A3", "A3", "Current Inpatient Status", 0, 135, 1, 54));
+			layout.Add(new RecordLayout ("A4a", "A4a", "Capacity/Competency - Consent to Treatment", 0, 136, 1, 55));
+			layout.Add(new RecordLayout ("A4b", "A4b", "Capacity/Competency - Manage", 0, 137, 1, 56));
+			layout.Add(new RecordLayout ("A4c", "A4c", "Capacity/Competency - Clinical Record", 0, 138, 1, 57));
+			layout.Add(new RecordLayout ("A4d", "A4d", "Capacity/Competency - Legal Guardian/Substitute Decision-Maker", 0, 139, 1, 58));
+			layout.Add(new RecordLayout ("A5a", "A5a", "History of Involvement with Criminal Justice System - Violent Crime", 0, 140, 1, 59));
+			layout.Add(new RecordLayout ("A5b", "A5b", "History of Involvement with Criminal Justice System - Non-Violent Crime", 0, 141, 1, 60));
+			// This run of single-column items goes from 142 (B1a) to 174 (B1gg): 33 fields with
+			// consecutive order numbers 61 to 93.
+			layout.Add(new RecordLayout ("B1a", "B1a", "Facial Expression", 0, 142, 1, 61));
+			layout.Add(new RecordLayout ("B1b", "B1b", "Tearfulness", 0, 143, 1, 62));
+			layout.Add(new RecordLayout ("B1c", "B1c", "Decreased Energy", 0, 144, 1, 63));
+			layout.Add(new RecordLayout ("B1d", "B1d", "Made Negative Statements", 0, 145, 1, 64));
+			layout.Add(new RecordLayout ("B1e", "B1e", "Self-Deprecation", 0, 146, 1, 65));
+			layout.Add(new RecordLayout ("B1f", "B1f", "Guilt/Shame", 0, 147, 1, 66));
+			layout.Add(new RecordLayout ("B1g", "B1g", "Hopelessness", 0, 148, 1, 67));
+			layout.Add(new RecordLayout ("B1h", "B1h", "Inflated Self-worth", 0, 149, 1, 68));
+			layout.Add(new RecordLayout ("B1i", "B1i", "Hyper-Arousal", 0, 150, 1, 69));
+			layout.Add(new RecordLayout ("B1j", "B1j", "Irritability", 0, 151, 1, 70));
+			layout.Add(new RecordLayout ("B1k", "B1k", "Increased Sociability or Hypersexuality", 0, 152, 1, 71));
+			layout.Add(new RecordLayout ("B1l", "B1l", "Pressured Speech/Racing Thoughts", 0, 153, 1, 72));
+			layout.Add(new RecordLayout ("B1m", "B1m", "Labile Affect", 0, 154, 1, 73));
+			layout.Add(new RecordLayout ("B1n", "B1n", "Flat or Blunted Affect", 0, 155, 1, 74));
+			layout.Add(new RecordLayout ("B1o", "B1o", "Anxious Complaints", 0, 156, 1, 75));
+			layout.Add(new RecordLayout ("B1p", "B1p", "Fears/Phobias", 0, 157, 1, 76));
+			layout.Add(new RecordLayout ("B1q", "B1q", "Obsessive Thoughts", 0, 158, 1, 77));
+			layout.Add(new RecordLayout ("B1r", "B1r", "Compulsive Behaviour", 0, 159, 1, 78));
+			layout.Add(new RecordLayout ("B1s", "B1s", "Intrusive Thoughts/Flashbacks", 0, 160, 1, 79));
+			layout.Add(new RecordLayout ("B1t", "B1t", "Episodes of Panic", 0, 161, 1, 80));
+			layout.Add(new RecordLayout ("B1u", "B1u", "Hallucinations", 0, 162, 1, 81));
+			layout.Add(new RecordLayout ("B1v", "B1v", "Command Hallucinations", 0, 163, 1, 82));
+			layout.Add(new RecordLayout ("B1w", "B1w", "Delusions", 0, 164, 1, 83));
+			layout.Add(new RecordLayout ("B1x", "B1x", "Abnormal Thought Process/Form", 0, 165, 1, 84));
+			layout.Add(new RecordLayout ("B1y", "B1y", "Anhedonia", 0, 166, 1, 85));
+			layout.Add(new RecordLayout ("B1z", "B1z", "Loss of Interest", 0, 167, 1, 86));
+			// The double-letter suffixes carry on the single-letter series directly. There is no
+			// gap in columns between B1z at 167 and B1aa at 168.
+			layout.Add(new RecordLayout ("B1aa", "B1aa", "Lack of Motivation", 0, 168, 1, 87));
+			layout.Add(new RecordLayout ("B1bb", "B1bb", "Reduced Interaction", 0, 169, 1, 88));
+			layout.Add(new RecordLayout ("B1cc", "B1cc", "Health Complaints", 0, 170, 1, 89));
+			layout.Add(new RecordLayout ("B1dd", "B1dd", "Anger", 0, 171, 1, 90));
+			layout.Add(new RecordLayout ("B1ee", "B1ee", "Unusual or Abnormal Physical Movements", 0, 172, 1, 91));
+			layout.Add(new RecordLayout ("B1ff", "B1ff", "Hygiene", 0, 173, 1, 92));
+			layout.Add(new RecordLayout ("B1gg", "B1gg", "Sleep Problems", 0, 174, 1, 93));
+			layout.Add(new RecordLayout ("B2", "B2", "Insight into Mental Health", 0, 175, 1, 94));
+			layout.Add(new RecordLayout ("C1", "C1", "Alcohol", 0, 176, 1, 95));
+			layout.Add(new RecordLayout ("C2a", "C2a", "Substance Use - Inhalants", 0, 177, 1, 96));
+			layout.Add(new RecordLayout ("C2b", "C2b", "Substance Use - Hallucinogens", 0, 178, 1, 97));
+			layout.Add(new RecordLayout ("C2c", "C2c", "Substance Use - Cocaine and Crack", 0, 179, 1, 98));
+			layout.Add(new RecordLayout ("C2d", "C2d", "Substance Use - Stimulants", 0, 180, 1, 99));
+			layout.Add(new RecordLayout ("C2e", "C2e", "Substance Use - Opiates", 0, 181, 1, 100));
+			layout.Add(new RecordLayout ("C2f", "C2f", "Substance Use - Cannabis", 0, 182, 1, 101));
+			layout.Add(new RecordLayout ("C3", "C3", "Withdrawal Symptoms", 0, 183, 1, 102));
+			layout.Add(new RecordLayout ("C4a", "C4a", "Patterns of Drinking or Other Substance Use - Concerns", 0, 184, 1, 103));
+			layout.Add(new RecordLayout ("C4b", "C4b", "Patterns of Drinking or Other Substance Use - Criticism from Others", 0, 185, 1, 104));
+			layout.Add(new RecordLayout ("C4c", "C4c", "Patterns of Drinking or Other Substance Use - Feelings of Guilt", 0, 186, 1, 105));
+			layout.Add(new RecordLayout ("C4d", "C4d", "Patterns of Drinking or Other Substance Use - Nerves", 0, 187, 1, 106));
+			layout.Add(new RecordLayout ("C5", "C5", "Smoking", 0, 188, 1, 107));
+			layout.Add(new RecordLayout ("C6", "C6", "Gambling", 0, 189, 1, 108));
+			layout.Add(new RecordLayout ("D1a", "D1a", "Self-Injury - Attempts", 0, 190, 1, 109));
+			layout.Add(new RecordLayout ("D1b", "D1b", "Self-Injury - Intent", 0, 191, 1, 110));
+			layout.Add(new RecordLayout ("D1c", "D1c", "Self-Injury - Considered", 0, 192, 1, 111));
+			layout.Add(new RecordLayout ("D1d", "D1d", "Self-Injury - Others concerned", 0, 193, 1, 112));
+			layout.Add(new RecordLayout ("D2a", "D2a", "Violence - to Others", 0, 194, 1, 113));
+			layout.Add(new RecordLayout ("D2b", "D2b", "Violence - Intimidation", 0, 195, 1, 114));
+			layout.Add(new RecordLayout ("D2c", "D2c", "Violence - Ideation", 0, 196, 1, 115));
+			layout.Add(new RecordLayout ("D3", "D3", "Sexual Violence", 0, 197, 1, 116));
+			layout.Add(new RecordLayout ("E1a", "E1a", "Behaviour Symptoms - Wandering", 0, 198, 1, 117));
+			layout.Add(new RecordLayout ("E1b", "E1b", "Behaviour Symptoms - Verbal Abuse", 0, 199, 1, 118));
+			layout.Add(new RecordLayout ("E1c", "E1c", "Behaviour Symptoms - Physical Abuse", 0, 200, 1, 119));
+			layout.Add(new RecordLayout ("E1d", "E1d", "Behaviour Symptoms - Socially Inappropriate/disruptive", 0, 201, 1, 120));
+			layout.Add(new RecordLayout ("E1e", "E1e", "Behaviour Symptoms - Inappropriate Public Sexual Behaviour", 0, 202, 1, 121));
+			layout.Add(new RecordLayout ("E1f", "E1f", "Behaviour Symptoms - Resists Care", 0, 203, 1, 122));
+			layout.Add(new RecordLayout ("E1g", "E1g", "Behaviour Symptoms - Elopement attempts/threats", 0, 204, 1, 123));
+			layout.Add(new RecordLayout ("E2", "E2", "Extreme Behaviour Disturbance", 0, 205, 1, 124));
+			layout.Add(new RecordLayout ("F1a", "F1a", "Memory/Recall - Short-Term", 0, 206, 1, 125));
+			layout.Add(new RecordLayout ("F1b", "F1b", "Memory/Recall - Procedural", 0, 207, 1, 126));
+			layout.Add(new RecordLayout ("F2", "F2", "Cognitive Skills for Daily Decision-Making", 0, 208, 1, 127));
+			layout.Add(new RecordLayout ("F3a", "F3a", "Indicators - Easily Distracted", 0, 209, 1, 128));
+			layout.Add(new RecordLayout ("F3b", "F3b", "Indicators - Altered Perception", 0, 210, 1, 129));
+			layout.Add(new RecordLayout ("F3c", "F3c", "Indicators - Disorganized Speech", 0, 211, 1, 130));
+			layout.Add(new RecordLayout ("F3d", "F3d", "Indicators - Restlessness", 0, 212, 1, 131));
+			layout.Add(new RecordLayout ("F3e", "F3e", "Indicators - Lethargy", 0, 213, 1, 132));
+			layout.Add(new RecordLayout ("F3f", "F3f", "Indicators - Mental Function Varies Over the Day", 0, 214, 1, 133));
+			layout.Add(new RecordLayout ("F4", "F4", "Cognitive Decline", 0, 215, 1, 134));
+			layout.Add(new RecordLayout ("G1a", "G1a", "ADL - Hygiene", 0, 216, 1, 135));
+			layout.Add(new RecordLayout ("G1b", "G1b", "ADL - Walking", 0, 217, 1, 136));
+			layout.Add(new RecordLayout ("G1c", "G1c", "ADL - Wheeling", 0, 218, 1, 137));
+			layout.Add(new RecordLayout ("G1d", "G1d", "ADL - Toilet Use", 0, 219, 1, 138));
+			layout.Add(new RecordLayout ("G1e", "G1e", "ADL - Eating", 0, 220, 1, 139));
+			layout.Add(new RecordLayout ("G2a", "G2a", "IADL - Meal Prep", 0, 221, 1, 140));
+			layout.Add(new RecordLayout ("G2b", "G2b", "IADL - Managing Meds", 0, 222, 1, 141));
+			layout.Add(new RecordLayout ("G2c", "G2c", "IADL - Transportation", 0, 223, 1, 142));
+			layout.Add(new RecordLayout ("G2d", "G2d", "IADL - Managing Finances", 0, 224, 1, 143));
+			layout.Add(new RecordLayout ("G2e", "G2e", "IADL - Phone Use", 0, 225, 1, 144));
+			layout.Add(new RecordLayout ("G3", "G3", "Stamina", 0, 226, 1, 145));
+			layout.Add(new RecordLayout ("G4", "G4", "ADL Decline", 0, 227, 1, 146));
+			layout.Add(new RecordLayout ("H1", "H1", "Hearing", 0, 228, 1, 147));
+			layout.Add(new RecordLayout ("H2", "H2", "Vision", 0, 229, 1, 148));
+			layout.Add(new RecordLayout ("H3", "H3", "Making Self Understood", 0, 230, 1, 149));
+			layout.Add(new RecordLayout ("I1a", "I1a", "Headache", 0, 231, 1, 150));
+			layout.Add(new RecordLayout ("I1b", "I1b", "Dizziness/Vertigo", 0, 232, 1, 151));
+			layout.Add(new RecordLayout ("I1c", "I1c", "Shortness of Breath", 0, 233, 1, 152));
+			layout.Add(new RecordLayout ("I1d", "I1d", "Chest Pain/Pressure", 0, 234, 1, 153));
+			layout.Add(new RecordLayout ("I1e", "I1e", "Blurred Vision", 0, 235, 1, 154));
+			layout.Add(new RecordLayout ("I1f", "I1f", "Dry Mouth", 0, 236, 1, 155));
+			layout.Add(new RecordLayout ("I1g", "I1g", "Increase or Decrease in Normal Appetite", 0, 237, 1, 156));
+			layout.Add(new RecordLayout ("I1h", "I1h", "Difficulty urinating", 0, 238, 1, 157));
+			layout.Add(new RecordLayout ("I1i", "I1i", "Nausea", 0, 239, 1, 158));
+			layout.Add(new RecordLayout ("I1j", "I1j", "Vomiting", 0, 240, 1, 159));
+			layout.Add(new RecordLayout ("I1k", "I1k", "Constipation", 0, 241, 1, 160));
+			layout.Add(new RecordLayout ("I1l", "I1l", "Diarrhea", 0, 242, 1, 161));
+			layout.Add(new RecordLayout ("I1m", "I1m", "Daytime Drowsiness/Sedation", 0, 243, 1, 162));
+			layout.Add(new RecordLayout ("I1n", "I1n", "Fatigue/Weakness", 0, 244, 1, 163));
+			layout.Add(new RecordLayout ("I1o", "I1o", "Impaired Balance/Ataxia", 0, 245, 1, 164));
+			layout.Add(new RecordLayout ("I1p", "I1p", "Emergent Conditions", 0, 246, 1, 165));
+			layout.Add(new RecordLayout ("I1q", "I1q", "Edema", 0, 247, 1, 166));
+			layout.Add(new RecordLayout ("I2a", "I2a", "Akathisia", 0, 248, 1, 167));
+			layout.Add(new RecordLayout ("I2b", "I2b", "Dyskinesia", 0, 249, 1, 168));
+			layout.Add(new RecordLayout ("I2c", "I2c", "Tremor", 0, 250, 1, 169));
+			layout.Add(new RecordLayout ("I2d", "I2d", "Rigidity", 0, 251, 1, 170));
+			layout.Add(new RecordLayout ("I2e", "I2e", "Slow Shuffling Gait", 0, 252, 1, 171));
+			layout.Add(new RecordLayout ("I2f", "I2f", "Bradykinesia", 0, 253, 1, 172));
+			layout.Add(new RecordLayout ("I2g", "I2g", "Dystonia", 0, 254, 1, 173));
+			layout.Add(new RecordLayout ("I3", "I3", "Sexual Functioning", 0, 255, 1, 174));
+			layout.Add(new RecordLayout ("I4", "I4", "Self Rated Health", 0, 256, 1, 175));
+			layout.Add(new RecordLayout ("I5", "I5", "Chewing/Swallowing", 0, 257, 1, 176));
+			layout.Add(new RecordLayout ("I6", "I6", "Skin or Foot Problem", 0, 258, 1, 177));
+			layout.Add(new RecordLayout ("I7", "I7", "Falls", 0, 259, 1, 178));
+			layout.Add(new RecordLayout ("I8a", "I8a", "Pain Frequency", 0, 260, 1, 179));
+			layout.Add(new RecordLayout ("I8b", "I8b", "Pain Intensity", 0, 261, 1, 180));
+			layout.Add(new RecordLayout ("I9", "I9", "Bladder Continence", 0, 262, 1, 181));
+			layout.Add(new RecordLayout ("I10", "I10", "Bowel Continence", 0, 263, 1, 182));
+			// This one-column field comes directly before the six diagnosis slots and sits at 264.
+			// The diagnosis block starts at 265 because of it.
+			layout.Add(new RecordLayout ("X11", "X11", "Presence of Medical Diagnoses", 0, 264, 1, 183));
+			// The six diagnosis fields are each 6 characters wide and packed back to back.
+			// Diagnosis A runs from 265 to 270, B starts at 271, and F ends at 300. The next
+			// single-column field therefore starts at 301.
+			layout.Add(new RecordLayout ("I11a", "I11a", "Medical Diagnosis A", 0, 265, 6, 184));
+			layout.Add(new RecordLayout ("I11b", "I11b", "Medical Diagnosis B", 0, 271, 6, 185));
+			layout.Add(new RecordLayout ("I11c", "I11c", "Medical Diagnosis C", 0, 277, 6, 186));
+			layout.Add(new RecordLayout ("I11d", "I11d", "Medical Diagnosis D", 0, 283, 6, 187));
+			layout.Add(new RecordLayout ("I11e", "I11e", "Medical Diagnosis E", 0, 289, 6, 188));
+			layout.Add(new RecordLayout ("I11f", "I11f", "Medical Diagnosis F", 0, 295, 6, 189));
+			layout.Add(new RecordLayout ("J1a", "J1a", "Life Event - Serious accident or physical impairment", 0, 301, 1, 190));
+			layout.Add(new RecordLayout ("J1b", "J1b", "Life Event - Distressed about health of another person", 0, 302, 1, 191));
+			layout.Add(new RecordLayout ("J1c", "J1c", "Life Event - Death of a close family member or friend", 0, 303, 1, 192));
+			layout.Add(new RecordLayout ("J1d", "J1d", "Life Event - Child custody issues", 0, 304, 1, 193));
+			layout.Add(new RecordLayout ("J1e", "J1e", "Life Event - Conflict-laden or severed relationship", 0, 305, 1, 194));
+			layout.Add(new RecordLayout ("J1f", "J1f", "Life Event - Failed or dropped out of an education program", 0, 306, 1, 195));
+			layout.Add(new RecordLayout ("J1g", "J1g", "Life Event - Major loss of income", 0, 307, 1, 196));
+			// Fields with the _old suffix keep their codes as written. They still take up their
+			// columns, so removing one would shift every later start position.
+			layout.Add(new RecordLayout ("J1h_old", "J1h_old", "Life Event - Major organizational change at workplace", 0, 308, 1, 197));
+			layout.Add(new RecordLayout ("J1i_old", "J1i_old", "Life Event - Review hearings", 0, 309, 1, 198));
+			layout.Add(new RecordLayout ("J1j_old", "J1j_old", "Life Event - Immigration", 0, 310, 1, 199));
+			layout.Add(new RecordLayout ("J1k_old", "J1k_old", "Life Event - Lived in war zone", 0, 311, 1, 200));
+			layout.Add(new RecordLayout ("J1l_old", "J1l_old", "Life Event - Witness to severe incident", 0, 312, 1, 201));
+			layout.Add(new RecordLayout ("J1m_old", "J1m_old", "Life Event - Victim of Crime", 0, 313, 1, 202));
+			layout.Add(new RecordLayout ("J1n_old", "J1n_old", "Life Event - Sexual Assault/Abuse", 0, 314, 1, 203));
+			layout.Add(new RecordLayout ("J1o_old", "J1o_old", "Life Event - Physical Assault/Abuse", 0, 315, 1, 204));
+			layout.Add(new RecordLayout ("J1p_old", "J1p_old", "Life Event - Emotional Abuse", 0, 316, 1, 205));
+			layout.Add(new RecordLayout ("J2", "J2", "Response to Life Events", 0, 317, 1, 206));
+			layout.Add(new RecordLayout ("J3a", "J3a", "Other Indicators - History of abuse", 0, 318, 1, 207));
+			layout.Add(new RecordLayout ("J3b", "J3b", "Other Indicators - Fearful of others", 0, 319, 1, 208));
+			layout.Add(new RecordLayout ("K1", "K1", "History of Medication Adherence", 0, 320, 1, 209));
+			layout.Add(new RecordLayout ("K2", "K2", "Medical Refusal", 0, 321, 1, 210));
+			layout.Add(new RecordLayout ("K3", "K3", "Past Medication Side Effects", 0, 322, 1, 211));
+			layout.Add(new RecordLayout ("K4", "K4", "Intentional Misuse of Medication", 0, 323, 1, 212));
+			layout.Add(new RecordLayout ("K5", "K5", "Acute Control Medications", 0, 324, 1, 213));
+			layout.Add(new RecordLayout ("K6", "K6", "Allergy to Drugs", 0, 325, 1, 214));
+			layout.Add(new RecordLayout ("L1a", "L1a", "Formal Care - Psychiatrist", 0, 326, 1, 215));
+			layout.Add(new RecordLayout ("L1b", "L1b", "Formal Care - Nurse Practitioner or MD", 0, 327, 1, 216));
+			layout.Add(new RecordLayout ("L1c", "L1c", "Formal Care - Social Worker", 0, 328, 1, 217));
+			layout.Add(new RecordLayout ("L1d", "L1d", "Formal Care - Psychologist or Psychometrist", 0, 329, 1, 218));
+			layout.Add(new RecordLayout ("L1e", "L1e", "Formal Care - Occupational Therapist", 0, 330, 1, 219));
+			layout.Add(new RecordLayout ("L1f", "L1f", "Formal Care - Recreational Therapist", 0, 331, 1, 220));
+			layout.Add(new RecordLayout ("L1g", "L1g", "Formal Care - Addiction Counsellor", 0, 332, 1, 221));
+			layout.Add(new RecordLayout ("L1h", "L1h", "Formal Care - Dietician", 0, 333, 1, 222));
+			layout.Add(new RecordLayout ("L2a", "L2a", "Nursing - Medical Interventions", 0, 334, 1, 223));
+			layout.Add(new RecordLayout ("L2b", "L2b", "Nursing - One-to-One Counselling", 0, 335, 1, 224));
+			layout.Add(new RecordLayout ("L2c", "L2c", "Nursing - Crisis Intervention", 0, 336, 1, 225));
+			layout.Add(new RecordLayout ("L2d", "L2d", "Nursing - Family Support", 0, 337, 1, 226));
+			layout.Add(new RecordLayout ("L3a", "L3a", "Treatment - Individual Therapy", 0, 338, 1, 227));
+			layout.Add(new RecordLayout ("L3b", "L3b", "Treatment - Group Therapy", 0, 339, 1, 228));
+			layout.Add(new RecordLayout ("L3c", "L3c", "Treatment - Family/Couple Therapy", 0, 340, 1, 229));
+			layout.Add(new RecordLayout ("L3d", "L3d", "Treatment - Self-help Group", 0, 341, 1, 230));
+			layout.Add(new RecordLayout ("L4a", "L4a", "Focus of Intervention - Community Re-integration", 0, 342, 1, 231));
+			layout.Add(new RecordLayout ("L4b", "L4b", "Focus of Intervention - Social/Family Functioning", 0, 343, 1, 232));
+			layout.Add(new RecordLayout ("L4c", "L4c", "Focus of Intervention - Psychosocial Rehab", 0, 344, 1, 233));
+			layout.Add(new RecordLayout ("L4d", "L4d", "Focus of Intervention - Detoxification", 0, 345, 1, 234));
+			layout.Add(new RecordLayout ("L4e", "L4e", "Focus of Intervention - Alcohol/drug treatment", 0, 346, 1, 235));
+			layout.Add(new RecordLayout ("L4f", "L4f", "Focus of Intervention - Vocational Counselling", 0, 347, 1, 236));
+			layout.Add(new RecordLayout ("L4g", "L4g", "Focus of Intervention - Anger Mgmt", 0, 348, 1, 237));
+			layout.Add(new RecordLayout ("L4h", "L4h", "Focus of Intervention - Eating Disorder", 0, 349, 1, 238));
+			layout.Add(new RecordLayout ("L4i", "L4i", "Focus of Intervention - Behavioural Mgmt", 0, 350, 1, 239));
+			layout.Add(new RecordLayout ("L4j", "L4j", "Focus of Intervention - Post-traumatic Stress", 0, 351, 1, 240));
+			layout.Add(new RecordLayout ("L4k", "L4k", "Focus of Intervention - Pain Mgmt", 0, 352, 1, 241));
+			layout.Add(new RecordLayout ("L4l", "L4l", "Focus of Intervention - Alternative/non-Traditional Therapy", 0, 353, 1, 242));
+			layout.Add(new RecordLayout ("L5", "L5", "Adherence with Treatments, Therapies, Programs", 0, 354, 1, 243));
+			layout.Add(new RecordLayout ("L6", "L6", "ECT", 0, 355, 1, 244));
+			// The M section runs from 356 to 368 in single columns, and the N section starts right
+			// after it at 369.
+			layout.Add(new RecordLayout ("M1a", "M1a", "Mechanical Restraint", 0, 356, 1, 245));
+			layout.Add(new RecordLayout ("M1b", "M1b", "Chair Prevents Rising", 0, 357, 1, 246));
+			layout.Add(new RecordLayout ("M1c", "M1c", "Physical/Manual Restraints", 0, 358, 1, 247));
+			layout.Add(new RecordLayout ("M1d", "M1d", "Confinement to Unit", 0, 359, 1, 248));
+			layout.Add(new RecordLayout ("M1e", "M1e", "Confinement to Room", 0, 360, 1, 249));
+			layout.Add(new RecordLayout ("M1f", "M1f", "Seclusion Room", 0, 361, 1, 250));
+			layout.Add(new RecordLayout ("M2a", "M2a", "Observation - 15 min intervals", 0, 362, 1, 251));
+			layout.Add(new RecordLayout ("M2b", "M2b", "Observation  - 5 min intervals", 0, 363, 1, 252));
+			layout.Add(new RecordLayout ("M2c", "M2c", "Observation  - constant for less than 1 hr", 0, 364, 1, 253));
+			layout.Add(new RecordLayout ("M2d", "M2d", "Observation  - constant for more than 1 hr", 0, 365, 1, 254));
+			layout.Add(new RecordLayout ("M3", "M3", "Psych ICU", 0, 366, 1, 255));
+			layout.Add(new RecordLayout ("M4a", "M4a", "Authorized Activities Outside Facility - accompanied by staff", 0, 367, 1, 256));
+			layout.Add(new RecordLayout ("M4b", "M4b", "Authorized Activities Outside Facility - not accompanied by staff", 0, 368, 1, 257));
+			// Height and weight are 3 columns each, 369 to 371 and 372 to 374. They are the only
+			// multi-column fields in this section, so the next start is 375.
+			layout.Add(new RecordLayout ("N1a", "N1a", "Height", 0, 369, 3, 258));
+			layout.Add(new RecordLayout ("N1b", "N1b", "Weight", 0, 372, 3, 259));
+			layout.Add(new RecordLayout ("N2a", "N2a", "Weight Loss", 0, 375, 1, 260));
+			layout.Add(new RecordLayout ("N2b", "N2b", "Weight Gain", 0, 376, 1, 261));
+			layout.Add(new RecordLayout ("N2c", "N2c", "Insufficient Fluid", 0, 377, 1, 262));
+			layout.Add(new RecordLayout ("N2d", "N2d", "Decrease in Food", 0, 378, 1, 263));
+			layout.Add(new RecordLayout ("N3a", "N3a", "Binge Eating", 0, 379, 1, 264));
+			layout.Add(new RecordLayout ("N3b", "N3b", "Unrealistic Fear of Weight Gain", 0, 380, 1, 265));
+			layout.Add(new RecordLayout ("N3c", "N3c", "Fasting", 0, 381, 1, 266));
+			layout.Add(new RecordLayout ("N4", "N4", "Polydipsia", 0, 382, 1, 267));
+			layout.Add(new RecordLayout ("O1", "O1", "Family Roles", 0, 383, 1, 268));
+			layout.Add(new RecordLayout ("O2a", "O2a", "No Confidant", 0, 384, 1, 269));
+			layout.Add(new RecordLayout ("O2b", "O2b", "Family Overwhelmed by Pt Illness", 0, 385, 1, 270));
+			layout.Add(new RecordLayout ("O2c", "O2c", "Pt Hostile Toward Family", 0, 386, 1, 271));
+			layout.Add(new RecordLayout ("O2d", "O2d", "Pt Hostile Toward Pt or Staff", 0, 387, 1, 272));
+			layout.Add(new RecordLayout ("O2e", "O2e", "Family Hostile Toward Pt", 0, 388, 1, 273));
+			layout.Add(new RecordLayout ("O2f", "O2f", "Staff Frustration with Pt", 0, 389, 1, 274));
+			layout.Add(new RecordLayout ("O2g", "O2g", "Family Require Unusual Amt of Staff Time", 0, 390, 1, 275));
+			layout.Add(new RecordLayout ("O3", "O3", "Employment Status", 0, 391, 1, 276));
+			layout.Add(new RecordLayout ("O4a", "O4a", "Increase in Lateness/Absenteeism", 0, 392, 1, 277));
+			layout.Add(new RecordLayout ("O4b", "O4b", "Poor Productivity/Disruptiveness at School/Work", 0, 393, 1, 278));
+			layout.Add(new RecordLayout ("O4c", "O4c", "Intent to Quit Work/School", 0, 394, 1, 279));
+			layout.Add(new RecordLayout ("O4d", "O4d", "Persistent Unemployment", 0, 395, 1, 280));
+			layout.Add(new RecordLayout ("O5", "O5", "Trade-offs", 0, 396, 1, 281));
+			layout.Add(new RecordLayout ("O6a", "O6a", "Participation in Social Activities", 0, 397, 1, 282));
+			layout.Add(new RecordLayout ("O6b", "O6b", "Visit by Social Relation/Family", 0, 398, 1, 283));
+			layout.Add(new RecordLayout ("O6c", "O6c", "Contact with Social Relation/Family", 0, 399, 1, 284));
+			// Four single-column fields from 400 to 403, then two more at 404 and 405. Each order
+			// number is one more than the one before.
+			layout.Add(new RecordLayout ("P1a", "P1a", "Help with Childcare", 0, 400, 1, 285));
+			layout.Add(new RecordLayout ("P1b", "P1b", "Supervision for Personal Safety", 0, 401, 1, 286));
+			layout.Add(new RecordLayout ("P1c", "P1c", "Crisis Support", 0, 402, 1, 287));
+			layout.Add(new RecordLayout ("P1d", "P1d", "Support with ADL/IADLs", 0, 403, 1, 288));
+			layout.Add(new RecordLayout ("P2a", "P2a", "Pt Expresses Preference to Return to Community", 0, 404, 1, 289));
+			layout.Add(new RecordLayout ("P2b", "P2b", "Pt has Support for Discharge", 0, 405, 1, 290));
+			layout.Add(new RecordLayout ("P3", "P3", "Projected time To Planned Discharge", 0, 406, 1, 291));
+			layout.Add(new RecordLayout ("P4", "P4", "Overall Change in Care Needs", 0, 407, 1, 292));
+			// Two columns, 408 and 409. The 1-column _old block therefore begins at 410.
+			layout.Add(new RecordLayout ("P5", "P5", "Living Arrangement", 0, 408, 2, 293));
+			// The _old fields run without interruption from 410 to 445. The first 16 are 1 column
+			// wide (410 to 425). The four code fields are 5 columns each (426 to 445), which is
+			// why the next field starts at 446.
+			layout.Add(new RecordLayout ("Q1a_old", "Q1a_old", "DSM - Disorder of Childhood", 0, 410, 1, 294));
+			layout.Add(new RecordLayout ("Q1b_old", "Q1b_old", "DSM - Delirium, Dementia, Amnestic, Other Cog Disorder", 0, 411, 1, 295));
+			layout.Add(new RecordLayout ("Q1c_old", "Q1c_old", "DSM - Mental Disorder due to Medical Cond", 0, 412, 1, 296));
+			layout.Add(new RecordLayout ("Q1d_old", "Q1d_old", "DSM - Substance-Related Disorder", 0, 413, 1, 297));
+			layout.Add(new RecordLayout ("Q1e_old", "Q1e_old", "DSM - Schizophrenia, Other Psychotic Disorder", 0, 414, 1, 298));
+			layout.Add(new RecordLayout ("Q1f_old", "Q1f_old", "DSM - Mood Disorder", 0, 415, 1, 299));
+			layout.Add(new RecordLayout ("Q1g_old", "Q1g_old", "DSM - Anxiety Disorder", 0, 416, 1, 300));
+			layout.Add(new RecordLayout ("Q1h_old", "Q1h_old", "DSM - Somatoform Disorder", 0, 417, 1, 301));
+			layout.Add(new RecordLayout ("Q1i_old", "Q1i_old", "DSM - Factitious Disorder", 0, 418, 1, 302));
+			layout.Add(new RecordLayout ("Q1j_old", "Q1j_old", "DSM - Dissociative Disorder", 0, 419, 1, 303));
+			layout.Add(new RecordLayout ("Q1k_old", "Q1k_old", "DSM - Sexual, Gender Identity Disorder", 0, 420, 1, 304));
+			layout.Add(new RecordLayout ("Q1l_old", "Q1l_old", "DSM - Eating Disorder", 0, 421, 1, 305));
+			layout.Add(new RecordLayout ("Q1m_old", "Q1m_old", "DSM - Sleep Disorder", 0, 422, 1, 306));
+			layout.Add(new RecordLayout ("Q1n_old", "Q1n_old", "DSM - Impulse-Control Disorder", 0, 423, 1, 307));
+			layout.Add(new RecordLayout ("Q1o_old", "Q1o_old", "DSM - Adjustment Disorder", 0, 424, 1, 308));
+			layout.Add(new RecordLayout ("Q1p_old", "Q1p_old", "DSM -  Personality Disorder", 0, 425, 1, 309));
+			// Each code slot is 5 characters. Slot A covers 426 to 430, and slot D ends at 445.
+			layout.Add(new RecordLayout ("Q2a_old", "Q2a_old", "Axis I - DSM-IV code A", 0, 426, 5, 310));
+			layout.Add(new RecordLayout ("Q2b_old", "Q2b_old", "Axis I - DSM-IV code B", 0, 431, 5, 311));
+			layout.Add(new RecordLayout ("Q2c_old", "Q2c_old", "Axis I - DSM-IV code C", 0, 436, 5, 312));
+			layout.Add(new RecordLayout ("Q2d_old", "Q2d_old", "Axis II - DSM-IV code D", 0, 441, 5, 313));
+			layout.Add(new RecordLayout ("Q3", "Q3", "Intellectual Disability", 0, 446, 1, 314));
+			// Three columns, 447 to 449. This is one of the few multi-column fields near the end
+			// of the record.
+			layout.Add(new RecordLayout ("Q4", "Q4", "GAF Score", 0, 447, 3, 315));
+			layout.Add(new RecordLayout ("Q5", "Q5", "Patient Type", 0, 450, 1, 316));
+			layout.Add(new RecordLayout ("R1", "R1", "Prescribed Medications", 0, 451, 1, 317));
+			// The last four fields come after the assessment items and describe the submission
+			// batch: year (4 columns, 452 to 455), file date (8 columns, 456 to 463), period (1
+			// column, 464) and facility number (5 columns, 465 to 469).
+			layout.Add(new RecordLayout ("BatchYear", "BatchYear", "FiscalYearOfSubmission", 0, 452, 4, 318));
+			// Eight columns, the same width as the other date fields in this record, such as
+			// birthdate and admission date.
+			layout.Add(new RecordLayout ("FileCreateDate", "FileCreateDate", "DateOfSubmission", 0, 456, 8, 319));
+			layout.Add(new RecordLayout ("BatchPeriod", "BatchPeriod", "FiscalQuarterForThisSubmission", 0, 464, 1, 320));
+			// This is the last field. It covers columns 465 to 469, so a full record is 469
+			// characters wide. Records shorter than that cannot supply every field. If a field is
+			// added after this one, it starts at 470.
+			layout.Add(new RecordLayout ("AA4", "AA4", "FacilityNumber", 0, 465, 5, 321));
+		}
+	}
+}

@@ -1,0 +1,375 @@
+using System;
+
+namespace DBConversion
+{
+    /// <summary>
+    /// Layout for discharge records in fiscal years 2016 to 2018. Each field starts where the one
+    /// before it ends, so the record is one unbroken run of fixed-width columns with no gaps or
+    /// overlaps. Inserting, removing or widening a field means shifting the start of every field
+    /// after it and renumbering the final argument.
+    /// </summary>
+    public static class MHRS_Layout_Discharge_2016_2018
+    {
+        /// <summary>
+        /// Fills the given layout in place. It sets the submission type and year range, then adds
+        /// 308 fields in record order. The last field starts at 850 and is 5 wide, so a full record
+        /// covers columns 1 to 854.
+        /// </summary>
+        public static void Execute(IModuleLayout layout)
+        {
+            // The type and year range go in before any field is added, so the layout is identified
+            // even while its fields are being built.
+            layout.AppID = SubmissionType.MHRS_Discharge;
+            layout.StartYear = 2016;
+            layout.EndYear = 2018;
+            // This is a flat fixed-width layout, so every field needs an explicit start and width.
+            layout.IsXML = false;
+
+            // Positions start at 1: this 2-wide field takes columns 1 and 2, so the next field
+            // starts at 3. The last argument numbers the fields 1, 2, 3 and so on in the same
+            // order as their columns.
+            layout.Add(new RecordLayout("Z1","Z1","Record type",0,1,2,1));
+            layout.Add(new RecordLayout("X1","X1","Record ID",0,3,10,2));
+            layout.Add(new RecordLayout("X2","X2","Submission Type",0,13,1,3));
+            // 12-wide field: 14 + 12 = 26, which is where the next field starts.
+            layout.Add(new RecordLayout("X30","X30","Chart Number",0,14,12,4));
+            layout.Add(new RecordLayout("AA3","AA3","Case Record Number",0,26,12,5));
+            layout.Add(new RecordLayout("AA5","AA5","Unit Identifier",0,38,2,6));
+            // 8-wide date: 40 + 8 = 48.
+            layout.Add(new RecordLayout("A1","A1","Assessment Reference Date",0,40,8,7));
+            layout.Add(new RecordLayout("A2","A2","Reason for Assessment",0,48,1,8));
+            layout.Add(new RecordLayout("A3b","A3b","Status at Time of Assessment",0,49,1,9));
+            layout.Add(new RecordLayout("X9b","X9b","Forensic Status at Assessment",0,50,1,10));
+            layout.Add(new RecordLayout("A4a","A4a","Capacity/Competency - Consent to Treatment",0,51,1,11));
+            layout.Add(new RecordLayout("A4b","A4b","Capacity/Competency - Manage",0,52,1,12));
+            layout.Add(new RecordLayout("A4c","A4c","Capacity/Competency - Clinical Record",0,53,1,13));
+            layout.Add(new RecordLayout("A4d","A4d","Capacity/Competency - Legal Guardian/Substitute Decision-Maker",0,54,1,14));
+            layout.Add(new RecordLayout("A5a","A5a","Police Intervention for Violent behaviour",0,55,1,15));
+            layout.Add(new RecordLayout("A5b","A5b","Police Intervention for non-violent behaviour",0,56,1,16));
+            // From here on, most items are single-character codes that advance the start by one
+            // each. For example, B1a at 57 is followed by B1b at 58.
+            layout.Add(new RecordLayout("B1a","B1a","Facial Expression",0,57,1,17));
+            layout.Add(new RecordLayout("B1b","B1b","Tearfulness",0,58,1,18));
+            layout.Add(new RecordLayout("B1c","B1c","Decreased Energy",0,59,1,19));
+            layout.Add(new RecordLayout("B1d","B1d","Made Negative Statements",0,60,1,20));
+            layout.Add(new RecordLayout("B1e","B1e","Self-Deprecation",0,61,1,21));
+            layout.Add(new RecordLayout("B1f","B1f","Guilt/Shame",0,62,1,22));
+            layout.Add(new RecordLayout("B1g","B1g","Hopelessness",0,63,1,23));
+            layout.Add(new RecordLayout("B1h","B1h","Inflated Self-worth",0,64,1,24));
+            layout.Add(new RecordLayout("B1i","B1i","Hyper-Arousal",0,65,1,25));
+            layout.Add(new RecordLayout("B1j","B1j","Irritability",0,66,1,26));
+            layout.Add(new RecordLayout("B1k","B1k","Increased Sociability or Hypersexuality",0,67,1,27));
+            layout.Add(new RecordLayout("B1l","B1l","Pressured Speech/Racing Thoughts",0,68,1,28));
+            layout.Add(new RecordLayout("B1m","B1m","Labile Affect",0,69,1,29));
+            layout.Add(new RecordLayout("B1n","B1n","Flat or Blunted Affect",0,70,1,30));
+            layout.Add(new RecordLayout("B1o","B1o","Anxious Complaints",0,71,1,31));
+            layout.Add(new RecordLayout("B1p","B1p","Fears/Phobias",0,72,1,32));
+            layout.Add(new RecordLayout("B1q","B1q","Obsessive Thoughts",0,73,1,33));
+            layout.Add(new RecordLayout("B1r","B1r","Compulsive Behaviour",0,74,1,34));
+            layout.Add(new RecordLayout("B1s","B1s","Intrusive Thoughts/Flashbacks",0,75,1,35));
+            layout.Add(new RecordLayout("B1t","B1t","Episodes of Panic",0,76,1,36));
+            layout.Add(new RecordLayout("B1u","B1u","Hallucinations",0,77,1,37));
+            layout.Add(new RecordLayout("B1v","B1v","Command Hallucinations",0,78,1,38));
+            layout.Add(new RecordLayout("B1w","B1w","Delusions",0,79,1,39));
+            layout.Add(new RecordLayout("B1x","B1x","Abnormal Thought Process/Form",0,80,1,40));
+            layout.Add(new RecordLayout("B1y","B1y","Anhedonia",0,81,1,41));
+            layout.Add(new RecordLayout("B1z","B1z","Loss of Interest",0,82,1,42));
+            layout.Add(new RecordLayout("B1aa","B1aa","Lack of Motivation",0,83,1,43));
+            layout.Add(new RecordLayout("B1bb","B1bb","Reduced Interaction",0,84,1,44));
+            layout.Add(new RecordLayout("B1cc","B1cc","Health Complaints",0,85,1,45));
+            layout.Add(new RecordLayout("B1dd","B1dd","Anger",0,86,1,46));
+            layout.Add(new RecordLayout("B1ee","B1ee","Unusual or Abnormal Physical Movements",0,87,1,47));
+            layout.Add(new RecordLayout("B1ff","B1ff","Hygiene",0,88,1,48));
+            layout.Add(new RecordLayout("B1gg","B1gg","Sleep Problems",0,89,1,49));
+            // B2 follows B1gg, the last of the B1 items, at 89 + 1 = 90. The B1 letters run past z
+            // into doubled letters without leaving any gap.
+            layout.Add(new RecordLayout("B2","B2","Insight into Mental Health",0,90,1,50));
+            layout.Add(new RecordLayout("C1","C1","Alcohol",0,91,1,51));
+            layout.Add(new RecordLayout("C2a","C2a","Substance Use - Inhalants",0,92,1,52));
+            layout.Add(new RecordLayout("C2b","C2b","Substance Use - Hallucinogens",0,93,1,53));
+            layout.Add(new RecordLayout("C2c","C2c","Substance Use - Cocaine and Crack",0,94,1,54));
+            layout.Add(new RecordLayout("C2d","C2d","Substance Use - Stimulants",0,95,1,55));
+            layout.Add(new RecordLayout("C2e","C2e","Substance Use - Opiates",0,96,1,56));
+            layout.Add(new RecordLayout("C2f","C2f","Substance Use - Cannabis",0,97,1,57));
+            layout.Add(new RecordLayout("C3","C3","Withdrawal Symptoms",0,98,1,58));
+            layout.Add(new RecordLayout("C4a","C4a","Patterns of Drinking or Other Substance Use - Concerns",0,99,1,59));
+            layout.Add(new RecordLayout("C4b","C4b","Patterns of Drinking or Other Substance Use - Criticism from Others",0,100,1,60));
+            layout.Add(new RecordLayout("C4c","C4c","Patterns of Drinking or Other Substance Use - Feelings of Guilt",0,101,1,61));
+            layout.Add(new RecordLayout("C4d","C4d","Patterns of Drinking or Other Substance Use - Nerves",0,102,1,62));
+            layout.Add(new RecordLayout("C5","C5","Smoking",0,103,1,63));
+            layout.Add(new RecordLayout("C6","C6","Gambling",0,104,1,64));
+            // D1a at 105 follows C6 at 104. The sections carry on contiguously with no separator
+            // columns.
+            layout.Add(new RecordLayout("D1a","D1a","Most recent self-injurious attempt",0,105,1,65));
+            layout.Add(new RecordLayout("D1b","D1b","Intent of Any Self-injurious Attempt Was to Kill him/herself",0,106,1,66));
+            layout.Add(new RecordLayout("D1c","D1c","Considered performing a self-injurious act",0,107,1,67));
+            layout.Add(new RecordLayout("D1da","D1da","Family, caregiver, friend or staff expresses concern that person is at risk for self-injury",0,108,1,68));
+            layout.Add(new RecordLayout("D1db","D1db","Suicide plan - In last 30 days, formulated a scheme to end own life",0,109,1,69));
+            layout.Add(new RecordLayout("D2a","D2a","Violence to others",0,110,1,70));
+            layout.Add(new RecordLayout("D2b","D2b","Intimidation of others or threatened violence",0,111,1,71));
+            layout.Add(new RecordLayout("D2c","D2c","Violent ideation",0,112,1,72));
+            layout.Add(new RecordLayout("D3","D3","History of sexual violence or assault as perpetrator",0,113,1,73));
+            layout.Add(new RecordLayout("E1a","E1a","Behaviour Symptoms - Wandering",0,114,1,74));
+            layout.Add(new RecordLayout("E1b","E1b","Behaviour Symptoms - Verbal Abuse",0,115,1,75));
+            layout.Add(new RecordLayout("E1c","E1c","Behaviour Symptoms - Physical Abuse",0,116,1,76));
+            layout.Add(new RecordLayout("E1d","E1d","Behaviour Symptoms - Socially Inappropriate/disruptive",0,117,1,77));
+            layout.Add(new RecordLayout("E1e","E1e","Behaviour Symptoms - Inappropriate Public Sexual Behaviour",0,118,1,78));
+            layout.Add(new RecordLayout("E1f","E1f","Behaviour Symptoms - Resists Care",0,119,1,79));
+            layout.Add(new RecordLayout("E1g","E1g","Behaviour Symptoms - Elopement attempts/threats",0,120,1,80));
+            layout.Add(new RecordLayout("E2","E2","Extreme Behaviour Disturbance",0,121,1,81));
+            layout.Add(new RecordLayout("F1a","F1a","Memory/Recall - Short-Term",0,122,1,82));
+            layout.Add(new RecordLayout("F1b","F1b","Memory/Recall - Procedural",0,123,1,83));
+            layout.Add(new RecordLayout("F2","F2","Cognitive Skills for Daily Decision-Making",0,124,1,84));
+            layout.Add(new RecordLayout("F3a","F3a","Indicators - Easily Distracted",0,125,1,85));
+            layout.Add(new RecordLayout("F3b","F3b","Indicators - Altered Perception",0,126,1,86));
+            layout.Add(new RecordLayout("F3c","F3c","Indicators - Disorganized Speech",0,127,1,87));
+            layout.Add(new RecordLayout("F3d","F3d","Indicators - Restlessness",0,128,1,88));
+            layout.Add(new RecordLayout("F3e","F3e","Indicators - Lethargy",0,129,1,89));
+            layout.Add(new RecordLayout("F3f","F3f","Indicators - Mental Function Varies Over the Day",0,130,1,90));
+            layout.Add(new RecordLayout("F4","F4","Cognitive Decline",0,131,1,91));
+            layout.Add(new RecordLayout("G1a","G1a","ADL - Hygiene",0,132,1,92));
+            layout.Add(new RecordLayout("G1b","G1b","ADL - Walking",0,133,1,93));
+            layout.Add(new RecordLayout("G1c","G1c","ADL - Wheeling",0,134,1,94));
+            layout.Add(new RecordLayout("G1d","G1d","ADL - Toilet Use",0,135,1,95));
+            layout.Add(new RecordLayout("G1e","G1e","ADL - Eating",0,136,1,96));
+            layout.Add(new RecordLayout("G2a","G2a","IADL - Meal Prep",0,137,1,97));
+            layout.Add(new RecordLayout("G2b","G2b","IADL - Managing Meds",0,138,1,98));
+            layout.Add(new RecordLayout("G2c","G2c","IADL - Transportation",0,139,1,99));
+            layout.Add(new RecordLayout("G2d","G2d","IADL - Managing Finances",0,140,1,100));
+            layout.Add(new RecordLayout("G2e","G2e","IADL - Phone Use",0,141,1,101));
+            layout.Add(new RecordLayout("G3","G3","Stamina",0,142,1,102));
+            layout.Add(new RecordLayout("G4","G4","ADL Decline",0,143,1,103));
+            layout.Add(new RecordLayout("H1","H1","Hearing",0,144,1,104));
+            layout.Add(new RecordLayout("H2","H2","Vision",0,145,1,105));
+            layout.Add(new RecordLayout("H3","H3","Making Self Understood",0,146,1,106));
+            layout.Add(new RecordLayout("I1a","I1a","Headache",0,147,1,107));
+            layout.Add(new RecordLayout("I1b","I1b","Dizziness/Vertigo",0,148,1,108));
+            layout.Add(new RecordLayout("I1c","I1c","Shortness of Breath",0,149,1,109));
+            layout.Add(new RecordLayout("I1d","I1d","Chest Pain/Pressure",0,150,1,110));
+            layout.Add(new RecordLayout("I1e","I1e","Blurred Vision",0,151,1,111));
+            layout.Add(new RecordLayout("I1f","I1f","Dry Mouth",0,152,1,112));
+            layout.Add(new RecordLayout("I1g","I1g","Increase or Decrease in Normal Appetite",0,153,1,113));
+            layout.Add(new RecordLayout("I1h","I1h","Difficulty urinating",0,154,1,114));
+            layout.Add(new RecordLayout("I1i","I1i","Nausea",0,155,1,115));
+            layout.Add(new RecordLayout("I1j","I1j","Vomiting",0,156,1,116));
+            layout.Add(new RecordLayout("I1k","I1k","Constipation",0,157,1,117));
+            layout.Add(new RecordLayout("I1l","I1l","Diarrhea",0,158,1,118));
+            layout.Add(new RecordLayout("I1m","I1m","Daytime Drowsiness/Sedation",0,159,1,119));
+            layout.Add(new RecordLayout("I1n","I1n","Fatigue/Weakness",0,160,1,120));
+            layout.Add(new RecordLayout("I1o","I1o","Impaired Balance/Ataxia",0,161,1,121));
+            layout.Add(new RecordLayout("I1p","I1p","Emergent Conditions",0,162,1,122));
+            layout.Add(new RecordLayout("I1q","I1q","Edema",0,163,1,123));
+            layout.Add(new RecordLayout("I2a","I2a","Akathisia",0,164,1,124));
+            layout.Add(new RecordLayout("I2b","I2b","Dyskinesia",0,165,1,125));
+            layout.Add(new RecordLayout("I2c","I2c","Tremor",0,166,1,126));
+            layout.Add(new RecordLayout("I2d","I2d","Rigidity",0,167,1,127));
+            layout.Add(new RecordLayout("I2e","I2e","Slow Shuffling Gait",0,168,1,128));
+            layout.Add(new RecordLayout("I2f","I2f","Bradykinesia",0,169,1,129));
+            layout.Add(new RecordLayout("I2g","I2g","Dystonia",0,170,1,130));
+            layout.Add(new RecordLayout("I3","I3","Sexual Functioning",0,171,1,131));
+            layout.Add(new RecordLayout("I4","I4","Self Reported Health",0,172,1,132));
+            layout.Add(new RecordLayout("I5","I5","Chewing/Swallowing",0,173,1,133));
+            layout.Add(new RecordLayout("I6aa","I6aa","Major Skin Problems",0,174,1,134));
+            layout.Add(new RecordLayout("I6ab","I6ab","Other Skin Conditions",0,175,1,135));
+            layout.Add(new RecordLayout("I6b","I6b","Foot Problems",0,176,1,136));
+            layout.Add(new RecordLayout("I7a","I7a","Falls",0,177,1,137));
+            layout.Add(new RecordLayout("I7b","I7b","Recent Falls",0,178,1,138));
+            layout.Add(new RecordLayout("I8a","I8a","Pain Frequency",0,179,1,139));
+            layout.Add(new RecordLayout("I8b","I8b","Pain Intensity",0,180,1,140));
+            layout.Add(new RecordLayout("I9","I9","Bladder Continence",0,181,1,141));
+            layout.Add(new RecordLayout("I10","I10","Bowel Continence",0,182,1,142));
+            layout.Add(new RecordLayout("I11a","I11a","Diabetes Type 1",0,183,1,143));
+            layout.Add(new RecordLayout("I11b","I11b","Diabetes Type 2",0,184,1,144));
+            layout.Add(new RecordLayout("I11c","I11c","Chronic Obstructive Pulmonary Disease",0,185,1,145));
+            layout.Add(new RecordLayout("I11d","I11d","Congestive Heart Failure",0,186,1,146));
+            layout.Add(new RecordLayout("I11e","I11e","Chronic Renal Failure with Dialysis",0,187,1,147));
+            layout.Add(new RecordLayout("I11f","I11f","HIV+",0,188,1,148));
+            layout.Add(new RecordLayout("I11g","I11g","Hepatitis C",0,189,1,149));
+            // The six ICD-10-CA code slots are each 6 wide, covering 190 to 225 (6 × 6 = 36
+            // columns), so J1a starts at 226.
+            layout.Add(new RecordLayout("I11h","I11h","ICD-10-CA code 1",0,190,6,150));
+            layout.Add(new RecordLayout("I11i","I11i","ICD-10-CA code 2",0,196,6,151));
+            layout.Add(new RecordLayout("I11j","I11j","ICD-10-CA code 3",0,202,6,152));
+            layout.Add(new RecordLayout("I11k","I11k","ICD-10-CA code 4",0,208,6,153));
+            layout.Add(new RecordLayout("I11l","I11l","ICD-10-CA code 5",0,214,6,154));
+            layout.Add(new RecordLayout("I11m","I11m","ICD-10-CA code 6",0,220,6,155));
+            // Back to single-character items after the 6-wide code block: 190 + 36 = 226.
+            layout.Add(new RecordLayout("J1a","J1a","Serious accident or physical impairment",0,226,1,156));
+            layout.Add(new RecordLayout("J1b","J1b","Distressed about health of another person",0,227,1,157));
+            layout.Add(new RecordLayout("J1c","J1c","Death of close family member or friend",0,228,1,158));
+            layout.Add(new RecordLayout("J1d","J1d","Child custody issues; birth of adoption of child",0,229,1,159));
+            layout.Add(new RecordLayout("J1e","J1e","Conflict-laden or severed relationship, including divorce",0,230,1,160));
+            layout.Add(new RecordLayout("J1f","J1f","Failed or dropped out of education program",0,231,1,161));
+            layout.Add(new RecordLayout("J1g","J1g","Major loss of income or serious economic hardship due to poverty",0,232,1,162));
+            layout.Add(new RecordLayout("J1h","J1h","Review hearing - e.g., forensic, certification, capacity hearing",0,233,1,163));
+            layout.Add(new RecordLayout("J1i","J1i","Immigration, including refugee status",0,234,1,164));
+            layout.Add(new RecordLayout("J1j","J1j","Lived in war zone or area of violent conflict (combatant or civilian)",0,235,1,165));
+            layout.Add(new RecordLayout("J1k","J1k","Witnessed severe accident, disaster, terrorism, violence, or abuse",0,236,1,166));
+            layout.Add(new RecordLayout("J1l","J1l","Victim of crime - e.g., robbery (exclude assault)",0,237,1,167));
+            layout.Add(new RecordLayout("J1m","J1m","Victim of sexual assault or abuse",0,238,1,168));
+            layout.Add(new RecordLayout("J1n","J1n","Victim of physical assault or abuse",0,239,1,169));
+            layout.Add(new RecordLayout("J1o","J1o","Victim of emotional abuse",0,240,1,170));
+            layout.Add(new RecordLayout("J1p","J1p","Parental abuse of alcohol or drugs",0,241,1,171));
+            layout.Add(new RecordLayout("J2","J2","Life Event Causes Sense of Horror or Intense Fear",0,242,1,172));
+            layout.Add(new RecordLayout("J3a","J3a","Other Indicators - History of abuse",0,243,1,173));
+            layout.Add(new RecordLayout("J3b","J3b","Other Indicators - Fearful of others",0,244,1,174));
+            layout.Add(new RecordLayout("K2","K2","Medical Refusal",0,245,1,175));
+            layout.Add(new RecordLayout("K3","K3","Stopped Taking Psychotropic Medication",0,246,1,176));
+            layout.Add(new RecordLayout("K4","K4","Intentional Misuse of Medication",0,247,1,177));
+            layout.Add(new RecordLayout("K5","K5","Acute Control Medications",0,248,1,178));
+            layout.Add(new RecordLayout("K6","K6","Allergy to Drugs",0,249,1,179));
+            layout.Add(new RecordLayout("L1a","L1a","Formal Care - Psychiatrist",0,250,1,180));
+            layout.Add(new RecordLayout("L1b","L1b","Formal Care - Nurse Practitioner or MD",0,251,1,181));
+            layout.Add(new RecordLayout("L1c","L1c","Formal Care - Social Worker",0,252,1,182));
+            layout.Add(new RecordLayout("L1d","L1d","Formal Care - Psychologist or Psychometrist",0,253,1,183));
+            layout.Add(new RecordLayout("L1e","L1e","Formal Care - Occupational Therapist",0,254,1,184));
+            layout.Add(new RecordLayout("L1f","L1f","Formal Care - Recreational Therapist",0,255,1,185));
+            layout.Add(new RecordLayout("L1g","L1g","Formal Care - Addiction Counsellor",0,256,1,186));
+            layout.Add(new RecordLayout("L1h","L1h","Formal Care - Dietician",0,257,1,187));
+            layout.Add(new RecordLayout("L2a","L2a","Nursing - Medical Interventions",0,258,1,188));
+            layout.Add(new RecordLayout("L2b","L2b","Nursing - One-to-One Counselling",0,259,1,189));
+            layout.Add(new RecordLayout("L2c","L2c","Nursing - Crisis Intervention",0,260,1,190));
+            layout.Add(new RecordLayout("L2d","L2d","Nursing - Family Support",0,261,1,191));
+            layout.Add(new RecordLayout("L3a","L3a","Treatment - Individual Therapy",0,262,1,192));
+            layout.Add(new RecordLayout("L3b","L3b","Treatment - Group Therapy",0,263,1,193));
+            layout.Add(new RecordLayout("L3c","L3c","Treatment - Family/Couple Therapy",0,264,1,194));
+            layout.Add(new RecordLayout("L3d","L3d","Treatment - Self-help Group",0,265,1,195));
+            layout.Add(new RecordLayout("L4a","L4a","Focus of Intervention - Community Re-integration",0,266,1,196));
+            layout.Add(new RecordLayout("L4b","L4b","Focus of Intervention - Social/Family Functioning",0,267,1,197));
+            layout.Add(new RecordLayout("L4c","L4c","Focus of Intervention - Psychosocial Rehab",0,268,1,198));
+            layout.Add(new RecordLayout("L4d","L4d","Focus of Intervention - Detoxification",0,269,1,199));
+            layout.Add(new RecordLayout("L4e","L4e","Focus of Intervention - Alcohol/drug treatment",0,270,1,200));
+            layout.Add(new RecordLayout("L4f","L4f","Focus of Intervention - Vocational Counselling",0,271,1,201));
+            layout.Add(new RecordLayout("L4g","L4g","Focus of Intervention - Anger Mgmt",0,272,1,202));
+            layout.Add(new RecordLayout("L4h","L4h","Focus of Intervention - Eating Disorder",0,273,1,203));
+            layout.Add(new RecordLayout("L4i","L4i","Focus of Intervention - Behavioural Mgmt",0,274,1,204));
+            layout.Add(new RecordLayout("L4j","L4j","Focus of Intervention - Post-traumatic Stress",0,275,1,205));
+            layout.Add(new RecordLayout("L4k","L4k","Focus of Intervention - Pain Mgmt",0,276,1,206));
+            layout.Add(new RecordLayout("L4l","L4l","Focus of Intervention - Alternative/non-Traditional Therapy",0,277,1,207));
+            layout.Add(new RecordLayout("L5","L5","Adherence with Treatments, Therapies, Programs",0,278,1,208));
+            layout.Add(new RecordLayout("L6","L6","ECT",0,279,1,209));
+            // Count field 2 wide: 280 + 2 = 282, where M1a starts.
+            layout.Add(new RecordLayout("X6","X6","Number of ECTs Since Last Assessment",0,280,2,210));
+            layout.Add(new RecordLayout("M1a","M1a","Mechanical Restraint",0,282,1,211));
+            layout.Add(new RecordLayout("M1b","M1b","Chair Prevents Rising",0,283,1,212));
+            layout.Add(new RecordLayout("M1c","M1c","Physical/Manual Restraints",0,284,1,213));
+            layout.Add(new RecordLayout("M1d","M1d","Confinement to Unit",0,285,1,214));
+            layout.Add(new RecordLayout("M1e","M1e","Confinement to Room",0,286,1,215));
+            layout.Add(new RecordLayout("M1f","M1f","Seclusion Room",0,287,1,216));
+            layout.Add(new RecordLayout("M2a","M2a","Observation - 15 min intervals",0,288,1,217));
+            // The double space in this description is kept as is. Only the code and the positions
+            // decide where the value sits.
+            layout.Add(new RecordLayout("M2b","M2b","Observation  - 5 min intervals",0,289,1,218));
+            layout.Add(new RecordLayout("M2c","M2c","Observation  - constant for less than 1 hr",0,290,1,219));
+            layout.Add(new RecordLayout("M2d","M2d","Observation  - constant for more than 1 hr",0,291,1,220));
+            layout.Add(new RecordLayout("M3","M3","Psych ICU",0,292,1,221));
+            layout.Add(new RecordLayout("M4a","M4a","Authorized Activities Outside Facility - accompanied by staff",0,293,1,222));
+            layout.Add(new RecordLayout("M4b","M4b","Authorized Activities Outside Facility - not accompanied by staff",0,294,1,223));
+            // Height and weight are each 3 wide: 295 + 3 = 298, and 298 + 3 = 301.
+            layout.Add(new RecordLayout("N1a","N1a","Height",0,295,3,224));
+            layout.Add(new RecordLayout("N1b","N1b","Weight",0,298,3,225));
+            layout.Add(new RecordLayout("N2a","N2a","Weight Loss",0,301,1,226));
+            layout.Add(new RecordLayout("N2b","N2b","Weight Gain",0,302,1,227));
+            layout.Add(new RecordLayout("N2c","N2c","Insufficient Fluid",0,303,1,228));
+            layout.Add(new RecordLayout("N2d","N2d","Decrease in Food",0,304,1,229));
+            layout.Add(new RecordLayout("N3a","N3a","Binge Eating",0,305,1,230));
+            layout.Add(new RecordLayout("N3b","N3b","Unrealistic Fear of Weight Gain",0,306,1,231));
+            layout.Add(new RecordLayout("N3c","N3c","Fasting",0,307,1,232));
+            layout.Add(new RecordLayout("N4","N4","Polydipsia",0,308,1,233));
+            layout.Add(new RecordLayout("O1","O1","Family Roles",0,309,1,234));
+            layout.Add(new RecordLayout("O2a","O2a","No Confidant",0,310,1,235));
+            layout.Add(new RecordLayout("O2b","O2b","Family Overwhelmed by Pt Illness",0,311,1,236));
+            layout.Add(new RecordLayout("O2c","O2c","Pt Hostile Toward Family",0,312,1,237));
+            layout.Add(new RecordLayout("O2d","O2d","Pt Hostile Toward Pt or Staff",0,313,1,238));
+            layout.Add(new RecordLayout("O2e","O2e","Family Hostile Toward Pt",0,314,1,239));
+            layout.Add(new RecordLayout("O2f","O2f","Staff Frustration with Pt",0,315,1,240));
+            layout.Add(new RecordLayout("O2g","O2g","Family Require Unusual Amt of Staff Time",0,316,1,241));
+            layout.Add(new RecordLayout("O3","O3","Employment Status",0,317,1,242));
+            layout.Add(new RecordLayout("O4a","O4a","Increase in Lateness/Absenteeism",0,318,1,243));
+            layout.Add(new RecordLayout("O4b","O4b","Poor Productivity/Disruptiveness at School/Work",0,319,1,244));
+            layout.Add(new RecordLayout("O4c","O4c","Intent to Quit Work/School",0,320,1,245));
+            layout.Add(new RecordLayout("O4d","O4d","Persistent Unemployment",0,321,1,246));
+            layout.Add(new RecordLayout("O5","O5","Trade-offs",0,322,1,247));
+            layout.Add(new RecordLayout("O6a","O6a","Participation in Social Activities",0,323,1,248));
+            layout.Add(new RecordLayout("O6b","O6b","Visit by Social Relation/Family",0,324,1,249));
+            layout.Add(new RecordLayout("O6c","O6c","Contact with Social Relation/Family",0,325,1,250));
+            layout.Add(new RecordLayout("P1a","P1a","Help with Childcare",0,326,1,251));
+            layout.Add(new RecordLayout("P1b","P1b","Supervision for Personal Safety",0,327,1,252));
+            layout.Add(new RecordLayout("P1c","P1c","Crisis Support",0,328,1,253));
+            layout.Add(new RecordLayout("P1d","P1d","Support with ADL/IADLs",0,329,1,254));
+            layout.Add(new RecordLayout("P2a","P2a","Pt Expresses Preference to Return to Community",0,330,1,255));
+            layout.Add(new RecordLayout("P2b","P2b","Pt has Support for Discharge",0,331,1,256));
+            layout.Add(new RecordLayout("P3","P3","Projected time To Planned Discharge",0,332,1,257));
+            layout.Add(new RecordLayout("P4","P4","Overall Change in Care Needs",0,333,1,258));
+            // P5 is 2 wide, so the facility number field after it starts at 336.
+            layout.Add(new RecordLayout("P5","P5","Discharged To",0,334,2,259));
+            // 5-wide field: 336 + 5 = 341, where the Q1 items start.
+            layout.Add(new RecordLayout("X140","X140","Discharged to Facility #",0,336,5,260));
+            layout.Add(new RecordLayout("Q1a","Q1a","DSM - Neurodevelopmental Disorders",0,341,1,261));
+            layout.Add(new RecordLayout("Q1b","Q1b","DSM - Schizophrenia Spectrum and Other Psychotic Disorders",0,342,1,262));
+            layout.Add(new RecordLayout("Q1c","Q1c","DSM - Bipolar and Related Disorders",0,343,1,263));
+            layout.Add(new RecordLayout("Q1d","Q1d","DSM - Depressive Disorders",0,344,1,264));
+            layout.Add(new RecordLayout("Q1e","Q1e","DSM - Anxiety Disorders",0,345,1,265));
+            layout.Add(new RecordLayout("Q1f","Q1f","DSM - Obsessive-Compulsive and Related Disorders",0,346,1,266));
+            layout.Add(new RecordLayout("Q1g","Q1g","DSM - Trauma- and Stressor-Related Disorders",0,347,1,267));
+            layout.Add(new RecordLayout("Q1h","Q1h","DSM - Dissociative Disorders",0,348,1,268));
+            layout.Add(new RecordLayout("Q1i","Q1i","DSM - Somatic Symptom and Related Disorders",0,349,1,269));
+            layout.Add(new RecordLayout("Q1j","Q1j","DSM - Feeding and Eating Disorders",0,350,1,270));
+            layout.Add(new RecordLayout("Q1k","Q1k","DSM - Elimination Disorders",0,351,1,271));
+            layout.Add(new RecordLayout("Q1l","Q1l","DSM - Sleep-Wake Disorders",0,352,1,272));
+            layout.Add(new RecordLayout("Q1m","Q1m","DSM - Sexual Dysfunctions",0,353,1,273));
+            layout.Add(new RecordLayout("Q1n","Q1n","DSM - Gender Dysphoria",0,354,1,274));
+            layout.Add(new RecordLayout("Q1o","Q1o","DSM - Disruptive, Impulse-Control, and Conduct Disorders",0,355,1,275));
+            layout.Add(new RecordLayout("Q1p","Q1p","DSM - Substance-Related and Addictive Disorders",0,356,1,276));
+            layout.Add(new RecordLayout("Q1q","Q1q","DSM - Neurocognitive Disorders",0,357,1,277));
+            layout.Add(new RecordLayout("Q1r","Q1r","DSM - Personality Disorders",0,358,1,278));
+            layout.Add(new RecordLayout("Q1s","Q1s","DSM - Paraphilic Disorders",0,359,1,279));
+            layout.Add(new RecordLayout("Q1t","Q1t","DSM - Other Mental Disorders",0,360,1,280));
+            layout.Add(new RecordLayout("Q1u","Q1u","DSM - Medication-Induced Movement Disorders and Other Adverse Effects of Medication",0,361,1,281));
+            layout.Add(new RecordLayout("Q1v","Q1v","DSM - Not Applicable",0,362,1,282));
+            // The six DSM-5 code slots are each 5 wide, covering 363 to 392 (6 × 5 = 30 columns),
+            // so Q3 starts at 393.
+            layout.Add(new RecordLayout("Q2a","Q2a","DSM-5 code A",0,363,5,283));
+            layout.Add(new RecordLayout("Q2b","Q2b","DSM-5 code B",0,368,5,284));
+            layout.Add(new RecordLayout("Q2c","Q2c","DSM-5 code C",0,373,5,285));
+            layout.Add(new RecordLayout("Q2d","Q2d","DSM-5 code D",0,378,5,286));
+            layout.Add(new RecordLayout("Q2e","Q2e","DSM-5 code E",0,383,5,287));
+            layout.Add(new RecordLayout("Q2f","Q2f","DSM-5 code F",0,388,5,288));
+            layout.Add(new RecordLayout("Q3","Q3","Intellectual Disability",0,393,1,289));
+            // 3-wide field: 394 + 3 = 397.
+            layout.Add(new RecordLayout("Q4","Q4","GAF Score",0,394,3,290));
+            layout.Add(new RecordLayout("Q5","Q5","Patient Type",0,397,1,291));
+            layout.Add(new RecordLayout("R1","R1","Prescribed Medications",0,398,1,292));
+            layout.Add(new RecordLayout("X8a","X8a","Admitted via ED",0,399,1,293));
+            layout.Add(new RecordLayout("X8b","X8b","Arrived on Inpatient Unit from ED",0,400,1,294));
+            // 8-wide date: 401 + 8 = 409.
+            layout.Add(new RecordLayout("X8c","X8c","Date Arrived on Inpatient Unit from ED",0,401,8,295));
+            // 3-wide day count: 409 + 3 = 412, where the discharge date starts.
+            layout.Add(new RecordLayout("X75","X75","Days in Alternative Level of Care Since Last Assessment",0,409,3,296));
+            // 8-wide date: 412 + 8 = 420.
+            layout.Add(new RecordLayout("X80","X80","Discharge Date",0,412,8,297));
+            layout.Add(new RecordLayout("X90","X90","Discharge Reason",0,420,1,298));
+            // The two day-count fields are each 2 wide: 421 to 422, then 423 to 424.
+            layout.Add(new RecordLayout("X130","X130","Total Days Away From Bed",0,421,2,299));
+            layout.Add(new RecordLayout("X131","X131","Days Away From Bed in Previous Fiscal Year",0,423,2,300));
+            // Each project block is a 6-wide code followed by 200 columns of data. Block A covers
+            // 425 to 630, since 425 + 6 + 200 = 631, which is where block B starts.
+            layout.Add(new RecordLayout("X200a","X200a","Project Code A",0,425,6,301));
+            // The widest field in the record. Shrinking or growing it moves every field after it,
+            // including the batch fields and the facility number.
+            layout.Add(new RecordLayout("X210a","X210a","Project Data A",0,431,200,302));
+            layout.Add(new RecordLayout("X200b","X200b","Project Code B",0,631,6,303));
+            // 637 + 200 = 837, where the batch fields start.
+            layout.Add(new RecordLayout("X210b","X210b","Project Data B",0,637,200,304));
+            // The batch fields come after the assessment items. Their codes are whole words,
+            // unlike the short item codes above, and are used as they stand.
+            layout.Add(new RecordLayout("BatchYear","BatchYear","FiscalYearOfSubmission",0,837,4,305));
+            // 8-wide date: 841 + 8 = 849.
+            layout.Add(new RecordLayout("FileCreateDate","FileCreateDate","DateOfSubmission",0,841,8,306));
+            layout.Add(new RecordLayout("BatchPeriod","BatchPeriod","FiscalQuarterForThisSubmission",0,849,1,307));
+            // The final field takes columns 850 to 854 and has order number 308. Any field added
+            // after it must start at 855 and take order 309.
+            layout.Add(new RecordLayout("AA4","AA4","FacilityNumber",0,850,5,308));
+        }
+    }
+}

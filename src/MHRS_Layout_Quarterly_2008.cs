@@ -1,0 +1,380 @@
+using System;
+using System.Data.SqlClient;
+
+namespace DBConversion
+{
+    //
+    //	Fields include the following fiscal years:
+    //	Quarterly 2008 - 2008
+    //
+    /// <summary>
+    /// This module was developed for the Ontario Mental Health Reporting System. This module contains the definitions needed for storing Quarterly MHRS submissions in
+    /// the document architecture.
+    /// </summary>
+    public static class MHRS_Layout_Quarterly_2008
+    {
+        /// <summary>
+        /// Defines the physical layout of data for this module
+        /// </summary>
+        /// <param name="layout">The module layout to populate with MHRS 2008 quarterly structure</param>
+        public static void Execute(IModuleLayout layout)
+        {
+            //	TYPE!
+            layout.AppID = SubmissionType.MHRS_Quarterly;
+
+            //	FY Versions of the MHRS V5.x Submission Specs
+            layout.StartYear = 2008;
+            // Start and end years are equal, so this layout covers only the 2008 fiscal year.
+            layout.EndYear = 2008;
+
+            //	ASCII content
+            layout.IsXML = false;
+
+            //	Record
+            layout.Add( new RecordLayout( "Z1", "Z1", "Record type", 0, 1, 2, 1 ) );
+            // Start positions are 1-based and packed with no gaps. Record type takes positions 1
+            // and 2, so this field starts at 3. Each start must equal the previous start plus the
+            // previous length (3 + 10 = 13 for the next field). Changing any length here shifts
+            // every field below it.
+            layout.Add( new RecordLayout( "X1", "X1", "Record ID", 0, 3, 10, 2 ) );
+            // Single character at position 13, directly after the 10-character Record ID (3 + 10 =
+            // 13).
+            layout.Add( new RecordLayout( "X2", "X2", "Submission Type", 0, 13, 1, 3 ) );
+            // Twelve characters at 14 through 25, so the Case Record Number that follows starts at
+            // 26.
+            layout.Add( new RecordLayout( "X30", "X30", "Chart Number", 0, 14, 12, 4 ) );
+            // Same 12-character width as Chart Number, occupying 26 through 37.
+            layout.Add( new RecordLayout( "AA3", "AA3", "Case Record Number", 0, 26, 12, 5 ) );
+            // Two characters at 38 and 39. This is the last multi-character field before the
+            // one-character DD items begin at 40.
+            layout.Add( new RecordLayout( "AA5", "AA5", "Unit Identifier", 0, 38, 2, 6 ) );
+            // From here through Assessment Reference Date, each DD item takes one character, at
+            // positions 40 to 45.
+            layout.Add( new RecordLayout( "DD1", "DD1", "Number of Psych Admits (recent)", 0, 40, 1, 7 ) );
+            layout.Add( new RecordLayout( "DD2", "DD2", "Number of Psych Admits (lifetime)", 0, 41, 1, 8 ) );
+            layout.Add( new RecordLayout( "DD3", "DD3", "Time Since Last Discharge", 0, 42, 1, 9 ) );
+            layout.Add( new RecordLayout( "DD4", "DD4", "Amount of Time Hospitalized", 0, 43, 1, 10 ) );
+            layout.Add( new RecordLayout( "DD5", "DD5", "Contact with Community Mental Health", 0, 44, 1, 11 ) );
+            layout.Add( new RecordLayout( "DD6", "DD6", "Age at First Hospitalization", 0, 45, 1, 12 ) );
+            // Eight characters at 46 through 53, so Reason for Assessment starts at 54.
+            layout.Add( new RecordLayout( "A1", "A1", "Assessment Reference Date", 0, 46, 8, 13 ) );
+            layout.Add( new RecordLayout( "A2", "A2", "Reason for Assessment", 0, 54, 1, 14 ) );
+            layout.Add( new RecordLayout( "A3", "A3", "Current Inpatient Status", 0, 55, 1, 15 ) );
+            layout.Add( new RecordLayout( "A4a", "A4a", "Capacity/Competency - Consent to Treatment", 0, 56, 1, 16 ) );
+            layout.Add( new RecordLayout( "A4b", "A4b", "Capacity/Competency - Manage", 0, 57, 1, 17 ) );
+            layout.Add( new RecordLayout( "A4c", "A4c", "Capacity/Competency - Clinical Record", 0, 58, 1, 18 ) );
+            layout.Add( new RecordLayout( "A4d", "A4d", "Capacity/Competency - Legal Guardian/Substitute Decision-Maker", 0, 59, 1, 19 ) );
+            layout.Add( new RecordLayout( "A5a", "A5a", "History of Involvement with Criminal Justice System - Violent Crime", 0, 60, 1, 20 ) );
+            layout.Add( new RecordLayout( "A5b", "A5b", "History of Involvement with Criminal Justice System - Non-Violent Crime", 0, 61, 1, 21 ) );
+            // The B1 symptom items run from B1a at 62 to B1gg at 94, one character each. There are
+            // 33 items (94 - 62 + 1), so B2 lands at 95.
+            layout.Add( new RecordLayout( "B1a", "B1a", "Facial Expression", 0, 62, 1, 22 ) );
+            layout.Add( new RecordLayout( "B1b", "B1b", "Tearfulness", 0, 63, 1, 23 ) );
+            layout.Add( new RecordLayout( "B1c", "B1c", "Decreased Energy", 0, 64, 1, 24 ) );
+            layout.Add( new RecordLayout( "B1d", "B1d", "Made Negative Statements", 0, 65, 1, 25 ) );
+            layout.Add( new RecordLayout( "B1e", "B1e", "Self-Deprecation", 0, 66, 1, 26 ) );
+            layout.Add( new RecordLayout( "B1f", "B1f", "Guilt/Shame", 0, 67, 1, 27 ) );
+            layout.Add( new RecordLayout( "B1g", "B1g", "Hopelessness", 0, 68, 1, 28 ) );
+            layout.Add( new RecordLayout( "B1h", "B1h", "Inflated Self-worth", 0, 69, 1, 29 ) );
+            layout.Add( new RecordLayout( "B1i", "B1i", "Hyper-Arousal", 0, 70, 1, 30 ) );
+            layout.Add( new RecordLayout( "B1j", "B1j", "Irritability", 0, 71, 1, 31 ) );
+            layout.Add( new RecordLayout( "B1k", "B1k", "Increased Sociability or Hypersexuality", 0, 72, 1, 32 ) );
+            layout.Add( new RecordLayout( "B1l", "B1l", "Pressured Speech/Racing Thoughts", 0, 73, 1, 33 ) );
+            layout.Add( new RecordLayout( "B1m", "B1m", "Labile Affect", 0, 74, 1, 34 ) );
+            layout.Add( new RecordLayout( "B1n", "B1n", "Flat or Blunted Affect", 0, 75, 1, 35 ) );
+            layout.Add( new RecordLayout( "B1o", "B1o", "Anxious Complaints", 0, 76, 1, 36 ) );
+            layout.Add( new RecordLayout( "B1p", "B1p", "Fears/Phobias", 0, 77, 1, 37 ) );
+            layout.Add( new RecordLayout( "B1q", "B1q", "Obsessive Thoughts", 0, 78, 1, 38 ) );
+            layout.Add( new RecordLayout( "B1r", "B1r", "Compulsive Behaviour", 0, 79, 1, 39 ) );
+            layout.Add( new RecordLayout( "B1s", "B1s", "Intrusive Thoughts/Flashbacks", 0, 80, 1, 40 ) );
+            layout.Add( new RecordLayout( "B1t", "B1t", "Episodes of Panic", 0, 81, 1, 41 ) );
+            layout.Add( new RecordLayout( "B1u", "B1u", "Hallucinations", 0, 82, 1, 42 ) );
+            layout.Add( new RecordLayout( "B1v", "B1v", "Command Hallucinations", 0, 83, 1, 43 ) );
+            layout.Add( new RecordLayout( "B1w", "B1w", "Delusions", 0, 84, 1, 44 ) );
+            layout.Add( new RecordLayout( "B1x", "B1x", "Abnormal Thought Process/Form", 0, 85, 1, 45 ) );
+            layout.Add( new RecordLayout( "B1y", "B1y", "Anhedonia", 0, 86, 1, 46 ) );
+            layout.Add( new RecordLayout( "B1z", "B1z", "Loss of Interest", 0, 87, 1, 47 ) );
+            // After B1z the codes switch to doubled letters. Position and order still advance by
+            // one.
+            layout.Add( new RecordLayout( "B1aa", "B1aa", "Lack of Motivation", 0, 88, 1, 48 ) );
+            layout.Add( new RecordLayout( "B1bb", "B1bb", "Reduced Interaction", 0, 89, 1, 49 ) );
+            layout.Add( new RecordLayout( "B1cc", "B1cc", "Health Complaints", 0, 90, 1, 50 ) );
+            layout.Add( new RecordLayout( "B1dd", "B1dd", "Anger", 0, 91, 1, 51 ) );
+            layout.Add( new RecordLayout( "B1ee", "B1ee", "Unusual or Abnormal Physical Movements", 0, 92, 1, 52 ) );
+            layout.Add( new RecordLayout( "B1ff", "B1ff", "Hygiene", 0, 93, 1, 53 ) );
+            layout.Add( new RecordLayout( "B1gg", "B1gg", "Sleep Problems", 0, 94, 1, 54 ) );
+            layout.Add( new RecordLayout( "B2", "B2", "Insight into Mental Health", 0, 95, 1, 55 ) );
+            layout.Add( new RecordLayout( "C1", "C1", "Alcohol", 0, 96, 1, 56 ) );
+            layout.Add( new RecordLayout( "C2a", "C2a", "Substance Use - Inhalants", 0, 97, 1, 57 ) );
+            layout.Add( new RecordLayout( "C2b", "C2b", "Substance Use - Hallucinogens", 0, 98, 1, 58 ) );
+            layout.Add( new RecordLayout( "C2c", "C2c", "Substance Use - Cocaine and Crack", 0, 99, 1, 59 ) );
+            layout.Add( new RecordLayout( "C2d", "C2d", "Substance Use - Stimulants", 0, 100, 1, 60 ) );
+            layout.Add( new RecordLayout( "C2e", "C2e", "Substance Use - Opiates", 0, 101, 1, 61 ) );
+            layout.Add( new RecordLayout( "C2f", "C2f", "Substance Use - Cannabis", 0, 102, 1, 62 ) );
+            layout.Add( new RecordLayout( "C3", "C3", "Withdrawal Symptoms", 0, 103, 1, 63 ) );
+            layout.Add( new RecordLayout( "C4a", "C4a", "Patterns of Drinking or Other Substance Use - Concerns", 0, 104, 1, 64 ) );
+            layout.Add( new RecordLayout( "C4b", "C4b", "Patterns of Drinking or Other Substance Use - Criticism from Others", 0, 105, 1, 65 ) );
+            layout.Add( new RecordLayout( "C4c", "C4c", "Patterns of Drinking or Other Substance Use - Feelings of Guilt", 0, 106, 1, 66 ) );
+            layout.Add( new RecordLayout( "C4d", "C4d", "Patterns of Drinking or Other Substance Use - Nerves", 0, 107, 1, 67 ) );
+            layout.Add( new RecordLayout( "C5", "C5", "Smoking", 0, 108, 1, 68 ) );
+            layout.Add( new RecordLayout( "C6", "C6", "Gambling", 0, 109, 1, 69 ) );
+            layout.Add( new RecordLayout( "D1a", "D1a", "Self-Injury - Attempts", 0, 110, 1, 70 ) );
+            layout.Add( new RecordLayout( "D1b", "D1b", "Self-Injury - Intent", 0, 111, 1, 71 ) );
+            layout.Add( new RecordLayout( "D1c", "D1c", "Self-Injury - Considered", 0, 112, 1, 72 ) );
+            layout.Add( new RecordLayout( "D1d", "D1d", "Self-Injury - Others concerned", 0, 113, 1, 73 ) );
+            layout.Add( new RecordLayout( "D2a", "D2a", "Violence - to Others", 0, 114, 1, 74 ) );
+            layout.Add( new RecordLayout( "D2b", "D2b", "Violence - Intimidation", 0, 115, 1, 75 ) );
+            layout.Add( new RecordLayout( "D2c", "D2c", "Violence - Ideation", 0, 116, 1, 76 ) );
+            layout.Add( new RecordLayout( "D3", "D3", "Sexual Violence", 0, 117, 1, 77 ) );
+            layout.Add( new RecordLayout( "E1a", "E1a", "Behaviour Symptoms - Wandering", 0, 118, 1, 78 ) );
+            layout.Add( new RecordLayout( "E1b", "E1b", "Behaviour Symptoms - Verbal Abuse", 0, 119, 1, 79 ) );
+            layout.Add( new RecordLayout( "E1c", "E1c", "Behaviour Symptoms - Physical Abuse", 0, 120, 1, 80 ) );
+            layout.Add( new RecordLayout( "E1d", "E1d", "Behaviour Symptoms - Socially Inappropriate/disruptive", 0, 121, 1, 81 ) );
+            layout.Add( new RecordLayout( "E1e", "E1e", "Behaviour Symptoms - Inappropriate Public Sexual Behaviour", 0, 122, 1, 82 ) );
+            layout.Add( new RecordLayout( "E1f", "E1f", "Behaviour Symptoms - Resists Care", 0, 123, 1, 83 ) );
+            layout.Add( new RecordLayout( "E1g", "E1g", "Behaviour Symptoms - Elopement attempts/threats", 0, 124, 1, 84 ) );
+            layout.Add( new RecordLayout( "E2", "E2", "Extreme Behaviour Disturbance", 0, 125, 1, 85 ) );
+            layout.Add( new RecordLayout( "F1a", "F1a", "Memory/Recall - Short-Term", 0, 126, 1, 86 ) );
+            layout.Add( new RecordLayout( "F1b", "F1b", "Memory/Recall - Procedural", 0, 127, 1, 87 ) );
+            layout.Add( new RecordLayout( "F2", "F2", "Cognitive Skills for Daily Decision-Making", 0, 128, 1, 88 ) );
+            layout.Add( new RecordLayout( "F3a", "F3a", "Indicators - Easily Distracted", 0, 129, 1, 89 ) );
+            layout.Add( new RecordLayout( "F3b", "F3b", "Indicators - Altered Perception", 0, 130, 1, 90 ) );
+            layout.Add( new RecordLayout( "F3c", "F3c", "Indicators - Disorganized Speech", 0, 131, 1, 91 ) );
+            layout.Add( new RecordLayout( "F3d", "F3d", "Indicators - Restlessness", 0, 132, 1, 92 ) );
+            layout.Add( new RecordLayout( "F3e", "F3e", "Indicators - Lethargy", 0, 133, 1, 93 ) );
+            layout.Add( new RecordLayout( "F3f", "F3f", "Indicators - Mental Function Varies Over the Day", 0, 134, 1, 94 ) );
+            layout.Add( new RecordLayout( "F4", "F4", "Cognitive Decline", 0, 135, 1, 95 ) );
+            layout.Add( new RecordLayout( "G1a", "G1a", "ADL - Hygiene", 0, 136, 1, 96 ) );
+            layout.Add( new RecordLayout( "G1b", "G1b", "ADL - Walking", 0, 137, 1, 97 ) );
+            layout.Add( new RecordLayout( "G1c", "G1c", "ADL - Wheeling", 0, 138, 1, 98 ) );
+            layout.Add( new RecordLayout( "G1d", "G1d", "ADL - Toilet Use", 0, 139, 1, 99 ) );
+            layout.Add( new RecordLayout( "G1e", "G1e", "ADL - Eating", 0, 140, 1, 100 ) );
+            layout.Add( new RecordLayout( "G2a", "G2a", "IADL - Meal Prep", 0, 141, 1, 101 ) );
+            layout.Add( new RecordLayout( "G2b", "G2b", "IADL - Managing Meds", 0, 142, 1, 102 ) );
+            layout.Add( new RecordLayout( "G2c", "G2c", "IADL - Transportation", 0, 143, 1, 103 ) );
+            layout.Add( new RecordLayout( "G2d", "G2d", "IADL - Managing Finances", 0, 144, 1, 104 ) );
+            layout.Add( new RecordLayout( "G2e", "G2e", "IADL - Phone Use", 0, 145, 1, 105 ) );
+            layout.Add( new RecordLayout( "G3", "G3", "Stamina", 0, 146, 1, 106 ) );
+            layout.Add( new RecordLayout( "G4", "G4", "ADL Decline", 0, 147, 1, 107 ) );
+            layout.Add( new RecordLayout( "H1", "H1", "Hearing", 0, 148, 1, 108 ) );
+            layout.Add( new RecordLayout( "H2", "H2", "Vision", 0, 149, 1, 109 ) );
+            layout.Add( new RecordLayout( "H3", "H3", "Making Self Understood", 0, 150, 1, 110 ) );
+            layout.Add( new RecordLayout( "I1a", "I1a", "Headache", 0, 151, 1, 111 ) );
+            layout.Add( new RecordLayout( "I1b", "I1b", "Dizziness/Vertigo", 0, 152, 1, 112 ) );
+            layout.Add( new RecordLayout( "I1c", "I1c", "Shortness of Breath", 0, 153, 1, 113 ) );
+            layout.Add( new RecordLayout( "I1d", "I1d", "Chest Pain/Pressure", 0, 154, 1, 114 ) );
+            layout.Add( new RecordLayout( "I1e", "I1e", "Blurred Vision", 0, 155, 1, 115 ) );
+            layout.Add( new RecordLayout( "I1f", "I1f", "Dry Mouth", 0, 156, 1, 116 ) );
+            layout.Add( new RecordLayout( "I1g", "I1g", "Increase or Decrease in Normal Appetite", 0, 157, 1, 117 ) );
+            layout.Add( new RecordLayout( "I1h", "I1h", "Difficulty urinating", 0, 158, 1, 118 ) );
+            layout.Add( new RecordLayout( "I1i", "I1i", "Nausea", 0, 159, 1, 119 ) );
+            layout.Add( new RecordLayout( "I1j", "I1j", "Vomiting", 0, 160, 1, 120 ) );
+            layout.Add( new RecordLayout( "I1k", "I1k", "Constipation", 0, 161, 1, 121 ) );
+            layout.Add( new RecordLayout( "I1l", "I1l", "Diarrhea", 0, 162, 1, 122 ) );
+            layout.Add( new RecordLayout( "I1m", "I1m", "Daytime Drowsiness/Sedation", 0, 163, 1, 123 ) );
+            layout.Add( new RecordLayout( "I1n", "I1n", "Fatigue/Weakness", 0, 164, 1, 124 ) );
+            layout.Add( new RecordLayout( "I1o", "I1o", "Impaired Balance/Ataxia", 0, 165, 1, 125 ) );
+            layout.Add( new RecordLayout( "I1p", "I1p", "Emergent Conditions", 0, 166, 1, 126 ) );
+            layout.Add( new RecordLayout( "I1q", "I1q", "Edema", 0, 167, 1, 127 ) );
+            layout.Add( new RecordLayout( "I2a", "I2a", "Akathisia", 0, 168, 1, 128 ) );
+            layout.Add( new RecordLayout( "I2b", "I2b", "Dyskinesia", 0, 169, 1, 129 ) );
+            layout.Add( new RecordLayout( "I2c", "I2c", "Tremor", 0, 170, 1, 130 ) );
+            layout.Add( new RecordLayout( "I2d", "I2d", "Rigidity", 0, 171, 1, 131 ) );
+            layout.Add( new RecordLayout( "I2e", "I2e", "Slow Shuffling Gait", 0, 172, 1, 132 ) );
+            layout.Add( new RecordLayout( "I2f", "I2f", "Bradykinesia", 0, 173, 1, 133 ) );
+            layout.Add( new RecordLayout( "I2g", "I2g", "Dystonia", 0, 174, 1, 134 ) );
+            layout.Add( new RecordLayout( "I3", "I3", "Sexual Functioning", 0, 175, 1, 135 ) );
+            layout.Add( new RecordLayout( "I4", "I4", "Self Rated Health", 0, 176, 1, 136 ) );
+            layout.Add( new RecordLayout( "I5", "I5", "Chewing/Swallowing", 0, 177, 1, 137 ) );
+            layout.Add( new RecordLayout( "I6", "I6", "Skin or Foot Problem", 0, 178, 1, 138 ) );
+            layout.Add( new RecordLayout( "I7", "I7", "Falls", 0, 179, 1, 139 ) );
+            layout.Add( new RecordLayout( "I8a", "I8a", "Pain Frequency", 0, 180, 1, 140 ) );
+            layout.Add( new RecordLayout( "I8b", "I8b", "Pain Intensity", 0, 181, 1, 141 ) );
+            layout.Add( new RecordLayout( "I9", "I9", "Bladder Continence", 0, 182, 1, 142 ) );
+            layout.Add( new RecordLayout( "I10", "I10", "Bowel Continence", 0, 183, 1, 143 ) );
+            // One character at 184, ahead of the six diagnosis slots that follow.
+            layout.Add( new RecordLayout( "X11", "X11", "Presence of Medical Diagnoses", 0, 184, 1, 144 ) );
+            // Six diagnosis slots of six characters each start at 185, 191, 197, 203, 209 and 215.
+            // The last ends at 220 (215 + 6 - 1), so J1a starts at 221.
+            layout.Add( new RecordLayout( "I11a", "I11a", "Medical Diagnosis A", 0, 185, 6, 145 ) );
+            layout.Add( new RecordLayout( "I11b", "I11b", "Medical Diagnosis B", 0, 191, 6, 146 ) );
+            layout.Add( new RecordLayout( "I11c", "I11c", "Medical Diagnosis C", 0, 197, 6, 147 ) );
+            layout.Add( new RecordLayout( "I11d", "I11d", "Medical Diagnosis D", 0, 203, 6, 148 ) );
+            layout.Add( new RecordLayout( "I11e", "I11e", "Medical Diagnosis E", 0, 209, 6, 149 ) );
+            layout.Add( new RecordLayout( "I11f", "I11f", "Medical Diagnosis F", 0, 215, 6, 150 ) );
+            layout.Add( new RecordLayout( "J1a", "J1a", "Life Event - Serious accident or physical impairment", 0, 221, 1, 151 ) );
+            layout.Add( new RecordLayout( "J1b", "J1b", "Life Event - Distressed about health of another person", 0, 222, 1, 152 ) );
+            layout.Add( new RecordLayout( "J1c", "J1c", "Life Event - Death of a close family member or friend", 0, 223, 1, 153 ) );
+            layout.Add( new RecordLayout( "J1d", "J1d", "Life Event - Child custody issues", 0, 224, 1, 154 ) );
+            layout.Add( new RecordLayout( "J1e", "J1e", "Life Event - Conflict-laden or severed relationship", 0, 225, 1, 155 ) );
+            layout.Add( new RecordLayout( "J1f", "J1f", "Life Event - Failed or dropped out of an education program", 0, 226, 1, 156 ) );
+            layout.Add( new RecordLayout( "J1g", "J1g", "Life Event - Major loss of income", 0, 227, 1, 157 ) );
+            // Codes with the _old suffix keep their own position and order like any other field.
+            // The suffix is part of the code and column name as written.
+            layout.Add( new RecordLayout( "J1h_old", "J1h_old", "Life Event - Major organizational change at workplace", 0, 228, 1, 158 ) );
+            layout.Add( new RecordLayout( "J1i_old", "J1i_old", "Life Event - Review hearings", 0, 229, 1, 159 ) );
+            layout.Add( new RecordLayout( "J1j_old", "J1j_old", "Life Event - Immigration", 0, 230, 1, 160 ) );
+            layout.Add( new RecordLayout( "J1k_old", "J1k_old", "Life Event - Lived in war zone", 0, 231, 1, 161 ) );
+            layout.Add( new RecordLayout( "J1l_old", "J1l_old", "Life Event - Witness to severe incident", 0, 232, 1, 162 ) );
+            layout.Add( new RecordLayout( "J1m_old", "J1m_old", "Life Event - Victim of Crime", 0, 233, 1, 163 ) );
+            layout.Add( new RecordLayout( "J1n_old", "J1n_old", "Life Event - Sexual Assault/Abuse", 0, 234, 1, 164 ) );
+            layout.Add( new RecordLayout( "J1o_old", "J1o_old", "Life Event - Physical Assault/Abuse", 0, 235, 1, 165 ) );
+            layout.Add( new RecordLayout( "J1p_old", "J1p_old", "Life Event - Emotional Abuse", 0, 236, 1, 166 ) );
+            // One character at 237, directly after the last _old life event at 236.
+            layout.Add( new RecordLayout( "J2", "J2", "Response to Life Events", 0, 237, 1, 167 ) );
+            layout.Add( new RecordLayout( "J3a", "J3a", "Other Indicators - History of abuse", 0, 238, 1, 168 ) );
+            layout.Add( new RecordLayout( "J3b", "J3b", "Other Indicators - Fearful of others", 0, 239, 1, 169 ) );
+            layout.Add( new RecordLayout( "K1", "K1", "History of Medication Adherence", 0, 240, 1, 170 ) );
+            layout.Add( new RecordLayout( "K2", "K2", "Medical Refusal", 0, 241, 1, 171 ) );
+            layout.Add( new RecordLayout( "K3", "K3", "Past Medication Side Effects", 0, 242, 1, 172 ) );
+            layout.Add( new RecordLayout( "K4", "K4", "Intentional Misuse of Medication", 0, 243, 1, 173 ) );
+            layout.Add( new RecordLayout( "K5", "K5", "Acute Control Medications", 0, 244, 1, 174 ) );
+            layout.Add( new RecordLayout( "K6", "K6", "Allergy to Drugs", 0, 245, 1, 175 ) );
+            layout.Add( new RecordLayout( "L1a", "L1a", "Formal Care - Psychiatrist", 0, 246, 1, 176 ) );
+            layout.Add( new RecordLayout( "L1b", "L1b", "Formal Care - Nurse Practitioner or MD", 0, 247, 1, 177 ) );
+            layout.Add( new RecordLayout( "L1c", "L1c", "Formal Care - Social Worker", 0, 248, 1, 178 ) );
+            layout.Add( new RecordLayout( "L1d", "L1d", "Formal Care - Psychologist or Psychometrist", 0, 249, 1, 179 ) );
+            layout.Add( new RecordLayout( "L1e", "L1e", "Formal Care - Occupational Therapist", 0, 250, 1, 180 ) );
+            layout.Add( new RecordLayout( "L1f", "L1f", "Formal Care - Recreational Therapist", 0, 251, 1, 181 ) );
+            layout.Add( new RecordLayout( "L1g", "L1g", "Formal Care - Addiction Counsellor", 0, 252, 1, 182 ) );
+            layout.Add( new RecordLayout( "L1h", "L1h", "Formal Care - Dietician", 0, 253, 1, 183 ) );
+            layout.Add( new RecordLayout( "L2a", "L2a", "Nursing - Medical Interventions", 0, 254, 1, 184 ) );
+            layout.Add( new RecordLayout( "L2b", "L2b", "Nursing - One-to-One Counselling", 0, 255, 1, 185 ) );
+            layout.Add( new RecordLayout( "L2c", "L2c", "Nursing - Crisis Intervention", 0, 256, 1, 186 ) );
+            layout.Add( new RecordLayout( "L2d", "L2d", "Nursing - Family Support", 0, 257, 1, 187 ) );
+            layout.Add( new RecordLayout( "L3a", "L3a", "Treatment - Individual Therapy", 0, 258, 1, 188 ) );
+            layout.Add( new RecordLayout( "L3b", "L3b", "Treatment - Group Therapy", 0, 259, 1, 189 ) );
+            layout.Add( new RecordLayout( "L3c", "L3c", "Treatment - Family/Couple Therapy", 0, 260, 1, 190 ) );
+            layout.Add( new RecordLayout( "L3d", "L3d", "Treatment - Self-help Group", 0, 261, 1, 191 ) );
+            layout.Add( new RecordLayout( "L4a", "L4a", "Focus of Intervention - Community Re-integration", 0, 262, 1, 192 ) );
+            layout.Add( new RecordLayout( "L4b", "L4b", "Focus of Intervention - Social/Family Functioning", 0, 263, 1, 193 ) );
+            layout.Add( new RecordLayout( "L4c", "L4c", "Focus of Intervention - Psychosocial Rehab", 0, 264, 1, 194 ) );
+            layout.Add( new RecordLayout( "L4d", "L4d", "Focus of Intervention - Detoxification", 0, 265, 1, 195 ) );
+            layout.Add( new RecordLayout( "L4e", "L4e", "Focus of Intervention - Alcohol/drug treatment", 0, 266, 1, 196 ) );
+            layout.Add( new RecordLayout( "L4f", "L4f", "Focus of Intervention - Vocational Counselling", 0, 267, 1, 197 ) );
+            layout.Add( new RecordLayout( "L4g", "L4g", "Focus of Intervention - Anger Mgmt", 0, 268, 1, 198 ) );
+            layout.Add( new RecordLayout( "L4h", "L4h", "Focus of Intervention - Eating Disorder", 0, 269, 1, 199 ) );
+            layout.Add( new RecordLayout( "L4i", "L4i", "Focus of Intervention - Behavioural Mgmt", 0, 270, 1, 200 ) );
+            layout.Add( new RecordLayout( "L4j", "L4j", "Focus of Intervention - Post-traumatic Stress", 0, 271, 1, 201 ) );
+            layout.Add( new RecordLayout( "L4k", "L4k", "Focus of Intervention - Pain Mgmt", 0, 272, 1, 202 ) );
+            layout.Add( new RecordLayout( "L4l", "L4l", "Focus of Intervention - Alternative/non-Traditional Therapy", 0, 273, 1, 203 ) );
+            layout.Add( new RecordLayout( "L5", "L5", "Adherence with Treatments, Therapies, Programs", 0, 274, 1, 204 ) );
+            layout.Add( new RecordLayout( "L6", "L6", "ECT", 0, 275, 1, 205 ) );
+            layout.Add( new RecordLayout( "M1a", "M1a", "Mechanical Restraint", 0, 276, 1, 206 ) );
+            layout.Add( new RecordLayout( "M1b", "M1b", "Chair Prevents Rising", 0, 277, 1, 207 ) );
+            layout.Add( new RecordLayout( "M1c", "M1c", "Physical/Manual Restraints", 0, 278, 1, 208 ) );
+            layout.Add( new RecordLayout( "M1d", "M1d", "Confinement to Unit", 0, 279, 1, 209 ) );
+            layout.Add( new RecordLayout( "M1e", "M1e", "Confinement to Room", 0, 280, 1, 210 ) );
+            layout.Add( new RecordLayout( "M1f", "M1f", "Seclusion Room", 0, 281, 1, 211 ) );
+            layout.Add( new RecordLayout( "M2a", "M2a", "Observation - 15 min intervals", 0, 282, 1, 212 ) );
+            layout.Add( new RecordLayout( "M2b", "M2b", "Observation  - 5 min intervals", 0, 283, 1, 213 ) );
+            layout.Add( new RecordLayout( "M2c", "M2c", "Observation  - constant for less than 1 hr", 0, 284, 1, 214 ) );
+            layout.Add( new RecordLayout( "M2d", "M2d", "Observation  - constant for more than 1 hr", 0, 285, 1, 215 ) );
+            layout.Add( new RecordLayout( "M3", "M3", "Psych ICU", 0, 286, 1, 216 ) );
+            layout.Add( new RecordLayout( "M4a", "M4a", "Authorized Activities Outside Facility - accompanied by staff", 0, 287, 1, 217 ) );
+            layout.Add( new RecordLayout( "M4b", "M4b", "Authorized Activities Outside Facility - not accompanied by staff", 0, 288, 1, 218 ) );
+            // Height and Weight are three characters each, at 289 to 291 and 292 to 294. Weight
+            // Loss therefore starts at 295.
+            layout.Add( new RecordLayout( "N1a", "N1a", "Height", 0, 289, 3, 219 ) );
+            // Starts at 292 because Height takes three characters from 289.
+            layout.Add( new RecordLayout( "N1b", "N1b", "Weight", 0, 292, 3, 220 ) );
+            layout.Add( new RecordLayout( "N2a", "N2a", "Weight Loss", 0, 295, 1, 221 ) );
+            layout.Add( new RecordLayout( "N2b", "N2b", "Weight Gain", 0, 296, 1, 222 ) );
+            layout.Add( new RecordLayout( "N2c", "N2c", "Insufficient Fluid", 0, 297, 1, 223 ) );
+            layout.Add( new RecordLayout( "N2d", "N2d", "Decrease in Food", 0, 298, 1, 224 ) );
+            layout.Add( new RecordLayout( "N3a", "N3a", "Binge Eating", 0, 299, 1, 225 ) );
+            layout.Add( new RecordLayout( "N3b", "N3b", "Unrealistic Fear of Weight Gain", 0, 300, 1, 226 ) );
+            layout.Add( new RecordLayout( "N3c", "N3c", "Fasting", 0, 301, 1, 227 ) );
+            layout.Add( new RecordLayout( "N4", "N4", "Polydipsia", 0, 302, 1, 228 ) );
+            layout.Add( new RecordLayout( "O1", "O1", "Family Roles", 0, 303, 1, 229 ) );
+            layout.Add( new RecordLayout( "O2a", "O2a", "No Confidant", 0, 304, 1, 230 ) );
+            layout.Add( new RecordLayout( "O2b", "O2b", "Family Overwhelmed by Pt Illness", 0, 305, 1, 231 ) );
+            layout.Add( new RecordLayout( "O2c", "O2c", "Pt Hostile Toward Family", 0, 306, 1, 232 ) );
+            layout.Add( new RecordLayout( "O2d", "O2d", "Pt Hostile Toward Pt or Staff", 0, 307, 1, 233 ) );
+            layout.Add( new RecordLayout( "O2e", "O2e", "Family Hostile Toward Pt", 0, 308, 1, 234 ) );
+            layout.Add( new RecordLayout( "O2f", "O2f", "Staff Frustration with Pt", 0, 309, 1, 235 ) );
+            layout.Add( new RecordLayout( "O2g", "O2g", "Family Require Unusual Amt of Staff Time", 0, 310, 1, 236 ) );
+            layout.Add( new RecordLayout( "O3", "O3", "Employment Status", 0, 311, 1, 237 ) );
+            layout.Add( new RecordLayout( "O4a", "O4a", "Increase in Lateness/Absenteeism", 0, 312, 1, 238 ) );
+            layout.Add( new RecordLayout( "O4b", "O4b", "Poor Productivity/Disruptiveness at School/Work", 0, 313, 1, 239 ) );
+            layout.Add( new RecordLayout( "O4c", "O4c", "Intent to Quit Work/School", 0, 314, 1, 240 ) );
+            layout.Add( new RecordLayout( "O4d", "O4d", "Persistent Unemployment", 0, 315, 1, 241 ) );
+            layout.Add( new RecordLayout( "O5", "O5", "Trade-offs", 0, 316, 1, 242 ) );
+            layout.Add( new RecordLayout( "O6a", "O6a", "Participation in Social Activities", 0, 317, 1, 243 ) );
+            layout.Add( new RecordLayout( "O6b", "O6b", "Visit by Social Relation/Family", 0, 318, 1, 244 ) );
+            layout.Add( new RecordLayout( "O6c", "O6c", "Contact with Social Relation/Family", 0, 319, 1, 245 ) );
+            layout.Add( new RecordLayout( "P1a", "P1a", "Help with Childcare", 0, 320, 1, 246 ) );
+            layout.Add( new RecordLayout( "P1b", "P1b", "Supervision for Personal Safety", 0, 321, 1, 247 ) );
+            layout.Add( new RecordLayout( "P1c", "P1c", "Crisis Support", 0, 322, 1, 248 ) );
+            layout.Add( new RecordLayout( "P1d", "P1d", "Support with ADL/IADLs", 0, 323, 1, 249 ) );
+            layout.Add( new RecordLayout( "P2a", "P2a", "Pt Expresses Preference to Return to Community", 0, 324, 1, 250 ) );
+            layout.Add( new RecordLayout( "P2b", "P2b", "Pt has Support for Discharge", 0, 325, 1, 251 ) );
+            layout.Add( new RecordLayout( "P3", "P3", "Projected time To Planned Discharge", 0, 326, 1, 252 ) );
+            layout.Add( new RecordLayout( "P4", "P4", "Overall Change in Care Needs", 0, 327, 1, 253 ) );
+            // Two characters at 328 and 329. This is why the Q1 block starts at 330 and not 329.
+            layout.Add( new RecordLayout( "P5", "P5", "Living Arrangement", 0, 328, 2, 254 ) );
+            // The Q1 items with the _old suffix take one character each, from 330 to 346. That is
+            // 17 items, so Q2a_old starts at 347.
+            layout.Add( new RecordLayout( "Q1a_old", "Q1a_old", "DSM - Disorder of Childhood", 0, 330, 1, 255 ) );
+            layout.Add( new RecordLayout( "Q1b_old", "Q1b_old", "DSM - Delirium, Dementia, Amnestic, Other Cog Disorder", 0, 331, 1, 256 ) );
+            layout.Add( new RecordLayout( "Q1c_old", "Q1c_old", "DSM - Mental Disorder due to Medical Cond", 0, 332, 1, 257 ) );
+            layout.Add( new RecordLayout( "Q1d_old", "Q1d_old", "DSM - Substance-Related Disorder", 0, 333, 1, 258 ) );
+            layout.Add( new RecordLayout( "Q1e_old", "Q1e_old", "DSM - Schizophrenia, Other Psychotic Disorder", 0, 334, 1, 259 ) );
+            layout.Add( new RecordLayout( "Q1f_old", "Q1f_old", "DSM - Mood Disorder", 0, 335, 1, 260 ) );
+            layout.Add( new RecordLayout( "Q1g_old", "Q1g_old", "DSM - Anxiety Disorder", 0, 336, 1, 261 ) );
+            layout.Add( new RecordLayout( "Q1h_old", "Q1h_old", "DSM - Somatoform Disorder", 0, 337, 1, 262 ) );
+            layout.Add( new RecordLayout( "Q1i_old", "Q1i_old", "DSM - Factitious Disorder", 0, 338, 1, 263 ) );
+            layout.Add( new RecordLayout( "Q1j_old", "Q1j_old", "DSM - Dissociative Disorder", 0, 339, 1, 264 ) );
+            layout.Add( new RecordLayout( "Q1k_old", "Q1k_old", "DSM - Sexual, Gender Identity Disorder", 0, 340, 1, 265 ) );
+            layout.Add( new RecordLayout( "Q1l_old", "Q1l_old", "DSM - Eating Disorder", 0, 341, 1, 266 ) );
+            layout.Add( new RecordLayout( "Q1m_old", "Q1m_old", "DSM - Sleep Disorder", 0, 342, 1, 267 ) );
+            layout.Add( new RecordLayout( "Q1n_old", "Q1n_old", "DSM - Impulse-Control Disorder", 0, 343, 1, 268 ) );
+            layout.Add( new RecordLayout( "Q1o_old", "Q1o_old", "DSM - Adjustment Disorder", 0, 344, 1, 269 ) );
+            layout.Add( new RecordLayout( "Q1p_old", "Q1p_old", "DSM -  Personality Disorder", 0, 345, 1, 270 ) );
+            layout.Add( new RecordLayout( "Q1q_old", "Q1q_old", "DSM -  Not applicable, admitted to mental health bed for reasons not related to mental health", 0, 346, 1, 271 ) );
+            // Four code slots of five characters each start at 347, 352, 357 and 362. The last
+            // ends at 366, so Q3 starts at 367.
+            layout.Add( new RecordLayout( "Q2a_old", "Q2a_old", "Axis I - DSM-IV code A", 0, 347, 5, 272 ) );
+            layout.Add( new RecordLayout( "Q2b_old", "Q2b_old", "Axis I - DSM-IV code B", 0, 352, 5, 273 ) );
+            layout.Add( new RecordLayout( "Q2c_old", "Q2c_old", "Axis I - DSM-IV code C", 0, 357, 5, 274 ) );
+            layout.Add( new RecordLayout( "Q2d_old", "Q2d_old", "Axis II - DSM-IV code D", 0, 362, 5, 275 ) );
+            layout.Add( new RecordLayout( "Q3", "Q3", "Intellectual Disability", 0, 367, 1, 276 ) );
+            // Three characters at 368 through 370, so Patient Type falls at 371.
+            layout.Add( new RecordLayout( "Q4", "Q4", "GAF Score", 0, 368, 3, 277 ) );
+            layout.Add( new RecordLayout( "Q5", "Q5", "Patient Type", 0, 371, 1, 278 ) );
+            layout.Add( new RecordLayout( "R1", "R1", "Prescribed Medications", 0, 372, 1, 279 ) );
+            // Three service interruption groups follow, each 17 characters long: an 8-character
+            // start date, an 8-character end date and a 1-character reason. Group A starts at 373,
+            // group B at 390 (373 + 17) and group C at 407 (390 + 17).
+            layout.Add( new RecordLayout( "X100a", "X100a", "Service Interruption Start Date A", 0, 373, 8, 280 ) );
+            // End date of group A, directly after its 8-character start date (373 + 8 = 381).
+            layout.Add( new RecordLayout( "X110a", "X110a", "Service Interruption End Date A", 0, 381, 8, 281 ) );
+            // Reason closes group A at 389, one position before group B starts at 390.
+            layout.Add( new RecordLayout( "X120a", "X120a", "Service Interruption Reason A", 0, 389, 1, 282 ) );
+            // Group B starts at 390 because group A spans 373 through 389.
+            layout.Add( new RecordLayout( "X100b", "X100b", "Service Interruption Start Date B", 0, 390, 8, 283 ) );
+            layout.Add( new RecordLayout( "X110b", "X110b", "Service Interruption End Date B", 0, 398, 8, 284 ) );
+            layout.Add( new RecordLayout( "X120b", "X120b", "Service Interruption Reason B", 0, 406, 1, 285 ) );
+            // Group C starts at 407 because group B spans 390 through 406.
+            layout.Add( new RecordLayout( "X100c", "X100c", "Service Interruption Start Date C", 0, 407, 8, 286 ) );
+            layout.Add( new RecordLayout( "X110c", "X110c", "Service Interruption End Date C", 0, 415, 8, 287 ) );
+            // Reason closes group C at 423, so Total Days Away From Bed starts at 424.
+            layout.Add( new RecordLayout( "X120c", "X120c", "Service Interruption Reason C", 0, 423, 1, 288 ) );
+            // Two characters at 424 and 425.
+            layout.Add( new RecordLayout( "X130", "X130", "Total Days Away From Bed", 0, 424, 2, 289 ) );
+            // From here on the fields use full-word codes instead of assessment item codes. Each
+            // still follows the same packed position and order scheme. BatchYear is four
+            // characters, 426 through 429.
+            layout.Add( new RecordLayout( "BatchYear", "BatchYear", "FiscalYearOfSubmission", 0, 426, 4, 290 ) );
+            // Eight characters at 430 through 437, the same width as the other date fields in this
+            // layout.
+            layout.Add( new RecordLayout( "FileCreateDate", "FileCreateDate", "DateOfSubmission", 0, 430, 8, 291 ) );
+            // Single character at 438.
+            layout.Add( new RecordLayout( "BatchPeriod", "BatchPeriod", "FiscalQuarterForThisSubmission", 0, 438, 1, 292 ) );
+            // Last field, five characters at 439 through 443. Each record is therefore 443
+            // characters long. Order 293 is also the total field count, since the order starts at
+            // 1 and rises by one per field.
+            layout.Add( new RecordLayout( "AA4", "AA4", "FacilityNumber", 0, 439, 5, 293 ) );
+        }
+    }
+}
