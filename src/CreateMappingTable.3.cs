@@ -1,4 +1,3 @@
-using Core.Support.Library.Connection;
 
 namespace DBConversion
 {

@@ -1,4 +1,3 @@
-using MIDB;
 using System.Linq;
 
 namespace DBConversion

@@ -1,4 +1,3 @@
-using DBConversion.Common;
 
 namespace DBConversion
 {

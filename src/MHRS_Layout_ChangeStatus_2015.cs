@@ -1,4 +1,3 @@
-using ExcelLoader;
 using System;
 using System.Linq;
 

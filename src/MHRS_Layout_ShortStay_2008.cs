@@ -1,4 +1,3 @@
-using DBConversion.Modules;
 using System;
 using System.Linq;
 

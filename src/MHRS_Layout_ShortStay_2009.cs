@@ -1,5 +1,3 @@
-using DBConversion.Framework;
-using DBConversion.Lib;
 
 namespace DBConversion
 {

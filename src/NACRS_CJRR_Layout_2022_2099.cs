@@ -1,7 +1,5 @@
 using System;
 using System.Data.OleDb;
-using DAL;
-using RENVAVAN.Utilities;
 
 namespace DBConversion
 {

@@ -921,7 +921,7 @@ where s.RecordID is null and k.AbstractID > 0
         /// filled, so reordering changes results. Every command gets a 3600-second timeout.
         /// useRegion and useHospital choose how chart numbers are split into index entries.
         /// </summary>
-        public static void Execute(BO.ConnectionInfo conn, bool useRegion, bool useHospital)
+        public static void Execute(ConnectionInfo conn, bool useRegion, bool useHospital)
         {
             conn.ExecuteCommand(RemoveLeadingZero_ChartNumber, 3600);
             conn.ExecuteCommand(FormatBirthDate, 3600);

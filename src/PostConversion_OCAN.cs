@@ -1,6 +1,5 @@
 #region
 
-using BooksMap_Conversion;
 
 #endregion
 
