@@ -1,0 +1,46 @@
+using System.Collections.Generic;
+using System.Data;
+using System.Data.SqlClient;
+using System.Linq;
+
+namespace DBConversion
+{
+    /// <summary>
+    /// DAD files also carry SDS data: a record whose institution INST_LookUp lists under the SDS
+    /// link goes to the xc_Data_20000 tables, every other to the xc_Data_10000 ones, each field
+    /// into the table its Name gives. The staging tables number no rows themselves, so one
+    /// importer numbers the records of all the run's files, separately per AppID.
+    /// </summary>
+    public class cImportData_DAD : cImportData
+    {
+        private const string sqlSDSInstitutions = "select ValidateCode from INST_LookUp where FilterLink = 20000";
+
+        private HashSet<string> SDSInstitutions { get; set; }
+        private Dictionary<SubmissionType, int> RecordIDs { get; set; }
+
+        public cImportData_DAD(ConnectionInfo conn, List<IModuleLayout> moduleLayoutList, bool xml) : base(conn, moduleLayoutList, xml)
+        {
+            RecordIDs = new Dictionary<SubmissionType, int>();
+        }
+
+        protected override void Insert(IModuleLayout layout)
+        {
+            // looked up once per run, when the first record is read
+            if (SDSInstitutions == null)
+                using (DataSet ds = new DataSet())
+                {
+                    Conn.FillDataSet(ds, sqlSDSInstitutions, "Institutions");
+                    SDSInstitutions = new HashSet<string>(ds.Tables[0].Rows.Cast<DataRow>().Select(r => r[0].ToString().Trim()));
+                }
+
+            SubmissionType type = SDSInstitutions.Contains(layout.Records["InstitutionNumber"].Value) ? SubmissionType.SDS : SubmissionType.DAD;
+            int recordID = RecordIDs[type] = (RecordIDs.ContainsKey(type) ? RecordIDs[type] : 0) + 1;
+            foreach (string table in layout.Records.Values.Select(r => r.Name).Distinct().ToList())
+            {
+                string target = table.Replace(((int)SubmissionType.DAD).ToString(), ((int)type).ToString());
+                string sql = layout.GenerateSQL(recordID, table).Replace("insert into " + table + "(", "insert into " + target + "(");
+                Insert(sql, layout.Records.Values.Where(r => r.Name == table), new SqlParameter("@RecordID", recordID));
+            }
+        }
+    }
+}
