@@ -12,7 +12,7 @@ namespace DBConversion
         /// </summary>
         public static void Execute(IModuleLayout layout)
         {
-            layout.AppID     = SubmissionType.CCRS_Update;
+            layout.AppID     = SubmissionType.CCRS_Medicine;
             layout.StartYear = 2012;
             layout.EndYear   = 2099;
             layout.IsXML     = false;

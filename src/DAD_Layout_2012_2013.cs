@@ -5,8 +5,8 @@ namespace DBConversion
     /// Each entry gives a source name, a destination column, a destination table, a repeat index, a
     /// start position, a width and a running sequence number. Start positions are 1-based and each
     /// field begins where the one before it ends. For example, InstitutionNumber starts at 1 with
-    /// width 5, so BatchYear starts at 6. The last field, EndFiller, starts at 2780 with width 21,
-    /// so a record spans positions 1 to 2800.
+    /// width 5, so BatchYear starts at 6. EndFiller starts at 2780 with width 21, and the last
+    /// field, FileCreateDate, follows at 2801, so a record spans positions 1 to 2808.
     /// </summary>
     class DAD_Layout_2012_2013
     {
@@ -887,10 +887,10 @@ namespace DBConversion
             layout.Add(new RecordLayout("CACSAgeCode", "CACSAgeCode", "xc_Data_10000", 0, 2776, 1, 770));
             layout.Add(new RecordLayout("CACSAnesthCode", "CACSAnesthCode", "xc_Data_10000", 0, 2777, 1, 771));
             layout.Add(new RecordLayout("CACSMITCode", "CACSMITCode", "xc_Data_10000", 0, 2778, 2, 772));
-            // EndFiller covers 2780 to 2800, the end of the record. A field added before it would
+            // EndFiller covers 2780 to 2800, before FileCreateDate. A field added before it would
             // have to take its space from here to keep the record length.
             layout.Add(new RecordLayout("EndFiller", "EndFiller", "xc_Data_10000", 0, 2780, 21, 773));
-            layout.Add(new RecordLayout("FileCreateDate", "FileCreateDate", "xc_Data_10000", 0, 2501, 8, 774));
+            layout.Add(new RecordLayout("FileCreateDate", "FileCreateDate", "xc_Data_10000", 0, 2801, 8, 774));
 
         }
     }

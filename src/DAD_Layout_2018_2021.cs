@@ -12,5 +12,15 @@ namespace DBConversion
         public DAD_Layout_2018_2021()
         {
         }
+
+        public static void Execute(IModuleLayout layout)
+        {
+            // Takes the fields of the 2014-2017 DAD layout, the nearest year the code describes.
+            DAD_Layout_2014_2017.Execute(layout);
+            layout.AppID = SubmissionType.DAD;
+            layout.StartYear = 2018;
+            layout.EndYear = 2021;
+            layout.IsXML = false;
+        }
     }
 }

@@ -6,7 +6,7 @@ namespace DBConversion
     {
         public static void Execute(IModuleLayout layout)
         {
-            layout.AppID = SubmissionType.MHRS_Medicine;
+            layout.AppID = SubmissionType.MHRS_Deletion;
             layout.StartYear = 2005;
             layout.EndYear = 2099;
             layout.IsXML = false;

@@ -24,7 +24,7 @@ namespace DBConversion
             // The arguments run in this order: field name, column name, caption, repeat index,
             // 1-based start column, length, sequence number. Header fields use repeat index 0
             // because they occur once per record.
-            layout.Add(new RecordLayout("RENVAVANReturnStatus", "RENVAVANReturnStatus", "Record Type", 0, 1, 1, 1));
+            layout.Add(new RecordLayout("CIHIReturnStatus", "CIHIReturnStatus", "Record Type", 0, 1, 1, 1));
             layout.Add(new RecordLayout("ProvinceNumber", "ProvinceNumber", "Submitting Facility Province/Territory", 0, 2, 2, 2));
             // Starts at 4 because the province field before it spans columns 2–3. 4 + 5 = 9 is
             // where the batch year begins.
