@@ -102,5 +102,87 @@ namespace DBConversion.Tests
                 Assert.Equal("P01", inserts.Single(r => r.Sql.StartsWith("insert into xc_Data_10000_Project(") && r.Parameters["@RecordID"] == "3").Parameters["@ProjectNumber_01"]);
             }
         }
+    
+        [Fact]
+        public void AnXmlRecordGoesToTheLayoutItsNamesFitBestAndGetsTheFilesHeaderValues()
+        {
+            List<IModuleLayout> layouts = new List<IModuleLayout>
+            {
+                Files.Layout(CCRS_Layout_XML_Admission.Execute), Files.Layout(CCRS_Layout_XML_Update.Execute), Files.Layout(CCRS_Layout_XML_Full.Execute),
+                Files.Layout(CCRS_Layout_XML_Quarterly.Execute), Files.Layout(CCRS_Layout_XML_Discharge.Execute), Files.Layout(CCRS_Layout_XML_Medicine.Execute),
+            };
+            string folder = Files.Folder(("CCR1.XML", @"<Submission>
+  <BatchYear>2019</BatchYear><FileCreateDate>20190705</FileCreateDate><BatchPeriod>1</BatchPeriod>
+  <Records>
+    <Record><Y2>20</Y2><R4>20190601</R4><AA1>R1</AA1><AA6>54321</AA6><R3a>01</R3a><A6a>C1</A6a></Record>
+    <Record><Y2>30</Y2><A3>20190602</A3><AA1>R2</AA1><AA6>54321</AA6><U6>02229524</U6><U2>1</U2><A6a>C2</A6a></Record>
+  </Records>
+</Submission>"));
+
+            using (StandIn db = new StandIn())
+            {
+                new cImportData_CCRS_XML(db.Connection(), layouts, true).Execute(Path.Combine(folder, "CCR1.XML"));
+
+                var inserts = db.Server.Requests;
+                Assert.Equal(2, inserts.Count);
+                Assert.StartsWith("insert into xc_Data_200009(", inserts[0].Sql);
+                Assert.Equal("01", inserts[0].Parameters["@R3a"]);
+                Assert.StartsWith("insert into xc_Data_299998(", inserts[1].Sql);
+                Assert.Equal("02229524", inserts[1].Parameters["@U6"]);
+                Assert.All(inserts, r => Assert.Equal("2019", r.Parameters["@BatchYear"]));
+                Assert.All(inserts, r => Assert.Equal("20190705", r.Parameters["@FileCreateDate"]));
+            }
+        }
+
+        [Fact]
+        public void OcanRecordsAreNumberedAcrossTheRunWithTheirNestedElements()
+        {
+            List<IModuleLayout> layouts = new List<IModuleLayout> { Files.Layout(OCAN_Layout_XML.Execute) };
+            string assessment = "<assessment><clientID>{0}</clientID><OrganizationID>4567</OrganizationID><startDate>2020-01-02</startDate>"
+                + "<firstEntryDate><entryYear>2018</entryYear><entryMonth>03</entryMonth></firstEntryDate></assessment>";
+            string folder = Files.Folder(
+                ("OCAN1.xml", "<ocan><FileCreateDate>20200105</FileCreateDate>" + string.Format(assessment, "P1") + string.Format(assessment, "P2") + "</ocan>"),
+                ("OCAN2.xml", "<ocan><FileCreateDate>20200106</FileCreateDate>" + string.Format(assessment, "P3") + "</ocan>"));
+
+            using (StandIn db = new StandIn())
+            {
+                cImportData_OCAN_XML import = new cImportData_OCAN_XML(db.Connection(), layouts, true);
+                import.Execute(Path.Combine(folder, "OCAN1.xml"));
+                import.Execute(Path.Combine(folder, "OCAN2.xml"));
+
+                var inserts = db.Server.Requests;
+                Assert.All(inserts, r => Assert.StartsWith("insert into xc_Data_600000([RecordID], [clientID], ", r.Sql));
+                Assert.Equal(new[] { "1", "2", "3" }, inserts.Select(r => r.Parameters["@RecordID"]));
+                Assert.Equal(new[] { "P1", "P2", "P3" }, inserts.Select(r => r.Parameters["@clientID"]));
+                Assert.Equal(new[] { "20200105", "20200105", "20200106" }, inserts.Select(r => r.Parameters["@FileCreateDate"]));
+                Assert.All(inserts, r => Assert.Equal("2018", r.Parameters["@firstEntryDate_entryYear"]));
+                Assert.All(inserts, r => Assert.Equal("03", r.Parameters["@firstEntryDate_entryMonth"]));
+            }
+        }
+
+        [Fact]
+        public void ACcmFilesHeaderTellsItsLayoutAndItsRecordsGetTheFilesDate()
+        {
+            List<IModuleLayout> layouts = new List<IModuleLayout> { Files.Layout(CCM_Layout.Execute), Files.Layout(CCM_Patient_Layout.Execute) };
+            string folder = Files.Folder(
+                ("patients.csv", Files.Lines("patient_chart_number,submitting_hospital_number,patient_surname", "\"C9\",1234,Smith")),
+                ("registrations.csv", Files.Lines("patient_chart_number,submitting_hospital_number,diagnosis_code", "C9,1234,C50.9")));
+            File.SetLastWriteTime(Path.Combine(folder, "patients.csv"), new System.DateTime(2021, 3, 4));
+
+            using (StandIn db = new StandIn())
+            {
+                cImportData_CCM import = new cImportData_CCM(db.Connection(), layouts, true);
+                import.Execute(Path.Combine(folder, "patients.csv"));
+                import.Execute(Path.Combine(folder, "registrations.csv"));
+
+                var inserts = db.Server.Requests;
+                Assert.StartsWith("insert into xc_Data_499999(", inserts[0].Sql);
+                Assert.Equal("Smith", inserts[0].Parameters["@LastName"]);
+                Assert.Equal("C9", inserts[0].Parameters["@ChartNumber"]);
+                Assert.Equal("20210304", inserts[0].Parameters["@FileCreateDate"]);
+                Assert.StartsWith("insert into xc_Data_400000(", inserts[1].Sql);
+                Assert.Equal("C50.9", inserts[1].Parameters["@DiagnosisCode"]);
+            }
+        }
     }
 }

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.IO;
@@ -61,11 +62,33 @@ namespace DBConversion
         }
 
         /// <summary>
+        /// The layout that holds the most of the names (XMLName) and, among those, the fewest
+        /// fields; the first registered wins a tie.
+        /// </summary>
+        protected IModuleLayout BestFit(ICollection<string> names)
+        {
+            return ModuleLayoutList.OrderByDescending(l => l.Records.Values.Count(f => names.Contains(f.XMLName))).ThenBy(l => l.Records.Count).First();
+        }
+
+        /// <summary>
         /// Inserts the layout's current record into xc_Data_&lt;AppID&gt;.
         /// </summary>
         protected virtual void Insert(IModuleLayout layout)
         {
             Insert(layout.GenerateSQL(), layout.Records.Values);
+        }
+
+        /// <summary>
+        /// Inserts the current record, numbered recordID, into each table its fields name; target
+        /// gives the table to insert into in place of the one named.
+        /// </summary>
+        protected void Insert(IModuleLayout layout, int recordID, Func<string, string> target)
+        {
+            foreach (string table in layout.Records.Values.Where(r => r.CIHIID.Length > 0).Select(r => r.Name).Distinct().ToList())
+            {
+                string sql = layout.GenerateSQL(recordID, table).Replace("insert into " + table + "(", "insert into " + target(table) + "(");
+                Insert(sql, layout.Records.Values.Where(r => r.Name == table), new SqlParameter("@RecordID", recordID));
+            }
         }
 
         /// <summary>

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Data;
-using System.Data.SqlClient;
 using System.Linq;
 
 namespace DBConversion
@@ -34,13 +33,8 @@ namespace DBConversion
                 }
 
             SubmissionType type = SDSInstitutions.Contains(layout.Records["InstitutionNumber"].Value) ? SubmissionType.SDS : SubmissionType.DAD;
-            int recordID = RecordIDs[type] = (RecordIDs.ContainsKey(type) ? RecordIDs[type] : 0) + 1;
-            foreach (string table in layout.Records.Values.Select(r => r.Name).Distinct().ToList())
-            {
-                string target = table.Replace(((int)SubmissionType.DAD).ToString(), ((int)type).ToString());
-                string sql = layout.GenerateSQL(recordID, table).Replace("insert into " + table + "(", "insert into " + target + "(");
-                Insert(sql, layout.Records.Values.Where(r => r.Name == table), new SqlParameter("@RecordID", recordID));
-            }
+            RecordIDs[type] = (RecordIDs.ContainsKey(type) ? RecordIDs[type] : 0) + 1;
+            Insert(layout, RecordIDs[type], table => table.Replace(((int)SubmissionType.DAD).ToString(), ((int)type).ToString()));
         }
     }
 }
