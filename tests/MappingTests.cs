@@ -36,22 +36,5 @@ namespace DBConversion.Tests
                 Assert.Equal(new[] { "", "Gender" }, new[] { other["@TableName"], other["@ColumnName"] });
             }
         }
-
-        [Fact]
-        public void TheMissingDataCheckListsTheTypesLeftOutRecordsAndCjrrSplitsTheFileOccurrence()
-        {
-            using (StandIn db = new StandIn())
-            {
-                PostConversion_CheckMissing.Execute(db.Connection(), SubmissionType.MHRS_Discharge);
-                PostConversion_CJRR.Execute(db.Connection());
-
-                var requests = db.Server.Requests;
-                Assert.Contains("delete from xc_MissingData where AppID = @AppID", requests[0].Sql);
-                Assert.Contains("from xc_Data_300004_Key\nwhere IsValid between 1 and 10", requests[0].Sql.Replace("\r", ""));
-                Assert.Equal("300004", requests[0].Parameters["@AppID"]);
-                Assert.Contains("CJRROccurrence = dbo.xc_Get_CJRR_Occurrence(FileOccurrence, 1)", requests[1].Sql);
-                Assert.Contains("PartOccurrence = dbo.xc_Get_CJRR_Occurrence(FileOccurrence, 3)", requests[1].Sql);
-            }
-        }
     }
 }

@@ -285,7 +285,7 @@ namespace SqlServerStandIn
                 if (first && procedure == "proc 10")
                     request.Sql = value;
                 else
-                    request.Parameters[name] = value;
+                    request.Parameters[name.Length > 0 ? name : "@params"] = value;
                 first = false;
             }
             if (request.Sql == null)
