@@ -15,6 +15,7 @@ namespace DBConversion
         public int EndYear { get; set; }
         public bool IsXML { get; set; }
         public Dictionary<string, RecordLayout> Records { get; set; }
+        private Dictionary<string, RecordLayout> XMLNames { get; set; }
 
         public ModuleLayout(SubmissionType appID, int startYear, int endYear, bool isXML)
         {
@@ -23,6 +24,7 @@ namespace DBConversion
             EndYear = endYear;
             IsXML = isXML;
             Records = new Dictionary<string, RecordLayout>();
+            XMLNames = new Dictionary<string, RecordLayout>();
         }
 
         /// <summary>
@@ -31,6 +33,7 @@ namespace DBConversion
         public void Add(RecordLayout record)
         {
             Records[record.CIHIID.Length > 0 ? record.CIHIID : record.XMLName] = record;
+            XMLNames[record.XMLName] = record;
         }
 
         public void Clear()
@@ -45,8 +48,8 @@ namespace DBConversion
         /// </summary>
         public void Fill(string field, string value)
         {
-            RecordLayout record = IsXML ? Records.Values.FirstOrDefault(r => r.XMLName == field) : Records.ContainsKey(field) ? Records[field] : null;
-            if (record != null)
+            RecordLayout record;
+            if ((IsXML ? XMLNames : Records).TryGetValue(field, out record))
                 record.Value = value;
         }
 
