@@ -17,14 +17,12 @@ namespace DBConversion
     {
         protected ConnectionInfo Conn { get; set; }
         protected List<IModuleLayout> ModuleLayoutList { get; set; }
-        protected bool XML { get; set; }
         private Dictionary<IModuleLayout, int> Widths { get; set; }
 
         protected cImportData(ConnectionInfo conn, List<IModuleLayout> moduleLayoutList, bool xml)
         {
             Conn = conn;
             ModuleLayoutList = moduleLayoutList;
-            XML = xml;
             Widths = new Dictionary<IModuleLayout, int>();
         }
 
@@ -53,7 +51,7 @@ namespace DBConversion
         /// <summary>
         /// A layout without a BatchYear field takes every year.
         /// </summary>
-        protected static bool InYears(IModuleLayout layout)
+        private static bool InYears(IModuleLayout layout)
         {
             int year;
             if (!layout.Records.ContainsKey("BatchYear"))
