@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Linq;
 using System.Text.RegularExpressions;
@@ -9,7 +10,18 @@ namespace DBConversion
     public static partial class CreateMappingTable
     {
         const string InsertMapping = "insert into xc_Mapping(AppID,CIHIID,TableName,ColumnName,FieldID,Occurrence,RecodeID,MainDataType,FieldDataType,LookupTable,LookupID,IsWhere) " +
-            "values(@AppID,@CIHIID,@TableName,@ColumnName,0,@Occurrence,@RecodeID,@MainDataType,@FieldDataType,@LookupTable,0,0)";
+            "values(@AppID,@CIHIID,@TableName,@ColumnName,0,@Occurrence,@RecodeID,@MainDataType,@FieldDataType,@LookupTable,0,@IsWhere)";
+
+        // DAD and SDS intervention columns under the names the post-conversion reads
+        static readonly Dictionary<string, string> InterventionColumns = new Dictionary<string, string>
+        {
+            { "IntervDate", "EpisodeStartDate" }, { "IntervTimeIn", "EpisodeStartTime" }, { "IntervDateOut", "EpisodeEndDate" },
+            { "IntervTimeOut", "EpisodeEndTime" }, { "IntervProviderNumber", "ProviderNumber" }, { "IntervProviderService", "ProviderService" }
+        };
+
+        // NACRS CJRR fields with one occurrence per part (2 CJRRs x 3 components x 7 parts); the
+        // other CJRR fields with an occurrence have one per CJRR
+        static readonly string[] CJRRParts = { "Manufacturer", "ManufacturerOther", "ProductNumber", "LotNumber" };
 
         public static void AddMapping_CCRS(ConnectionInfo conn)
         {
@@ -88,7 +100,9 @@ namespace DBConversion
         /// The chart number, the institution and FileCreateDate go to the host tables as the NRS
         /// rows do; a field the layouts put into an Intervention or Project staging table goes to
         /// that DAD or SDS table, its ColumnName and Occurrence read from the CIHIID (IntervCode_01
-        /// is IntervCode at occurrence 1); every other row has an empty TableName.
+        /// is IntervCode at occurrence 1, IntervDate_01 EpisodeStartDate), and a NACRS CJRR field
+        /// with an occurrence to VH_CJRR_Parts or VH_CJRR the same way; rows with an occurrence
+        /// carry IsWhere 1. Every other row has an empty TableName.
         /// </summary>
         private static void AddMapping(ConnectionInfo conn, SubmissionType? appID, string chartNumber, string institutionNumber, params Action<IModuleLayout>[] layouts)
         {
@@ -112,7 +126,12 @@ namespace DBConversion
                 else if (cihiID == "FileCreateDate")
                     AddMapping(conn, f.AppID, cihiID, "VH_Status", "FileCreateDate", 0, 3, 3, 30, "");
                 else if (staging.Length > 0 && occurrence.Success)
-                    AddMapping(conn, f.AppID, cihiID, f.AppID + "_" + staging, occurrence.Groups[1].Value, int.Parse(occurrence.Groups[2].Value), 0, 2, 20, "");
+                    AddMapping(conn, f.AppID, cihiID, f.AppID + "_" + staging,
+                        InterventionColumns.TryGetValue(occurrence.Groups[1].Value, out string column) ? column : occurrence.Groups[1].Value,
+                        int.Parse(occurrence.Groups[2].Value), 0, 2, 20, "");
+                else if (f.AppID == SubmissionType.NACRS_CJRR && occurrence.Success)
+                    AddMapping(conn, f.AppID, cihiID, CJRRParts.Contains(occurrence.Groups[1].Value) ? "VH_CJRR_Parts" : "VH_CJRR",
+                        occurrence.Groups[1].Value, int.Parse(occurrence.Groups[2].Value), 0, 2, 20, "");
                 else
                     AddMapping(conn, f.AppID, cihiID, "", cihiID, 0, 0, -1, -1, "");
             }
@@ -123,7 +142,8 @@ namespace DBConversion
             conn.ExecuteCommand(InsertMapping, 30,
                 new SqlParameter("@AppID", (int)appID), new SqlParameter("@CIHIID", cihiID), new SqlParameter("@TableName", tableName),
                 new SqlParameter("@ColumnName", columnName), new SqlParameter("@Occurrence", occurrence), new SqlParameter("@RecodeID", recodeID),
-                new SqlParameter("@MainDataType", mainDataType), new SqlParameter("@FieldDataType", fieldDataType), new SqlParameter("@LookupTable", lookupTable));
+                new SqlParameter("@MainDataType", mainDataType), new SqlParameter("@FieldDataType", fieldDataType), new SqlParameter("@LookupTable", lookupTable),
+                new SqlParameter("@IsWhere", occurrence > 0 ? 1 : 0));
         }
     }
 }

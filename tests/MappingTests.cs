@@ -29,11 +29,13 @@ namespace DBConversion.Tests
                 var created = rows.Single(r => r["@AppID"] == "10000" && r["@CIHIID"] == "FileCreateDate");
                 Assert.Equal(new[] { "VH_Status", "3" }, new[] { created["@TableName"], created["@RecodeID"] });
                 var interv = rows.Single(r => r["@AppID"] == "20000" && r["@CIHIID"] == "IntervCode_12");
-                Assert.Equal(new[] { "SDS_Intervention", "IntervCode", "12" }, new[] { interv["@TableName"], interv["@ColumnName"], interv["@Occurrence"] });
+                Assert.Equal(new[] { "SDS_Intervention", "IntervCode", "12", "1" }, new[] { interv["@TableName"], interv["@ColumnName"], interv["@Occurrence"], interv["@IsWhere"] });
+                var episode = rows.Single(r => r["@AppID"] == "10000" && r["@CIHIID"] == "IntervDate_03");
+                Assert.Equal(new[] { "DAD_Intervention", "EpisodeStartDate", "3" }, new[] { episode["@TableName"], episode["@ColumnName"], episode["@Occurrence"] });
                 var project = rows.Single(r => r["@AppID"] == "10000" && r["@CIHIID"] == "Question3_01");
                 Assert.Equal(new[] { "DAD_Project", "Question3", "1" }, new[] { project["@TableName"], project["@ColumnName"], project["@Occurrence"] });
                 var other = rows.Single(r => r["@AppID"] == "10000" && r["@CIHIID"] == "Gender");
-                Assert.Equal(new[] { "", "Gender" }, new[] { other["@TableName"], other["@ColumnName"] });
+                Assert.Equal(new[] { "", "Gender", "0" }, new[] { other["@TableName"], other["@ColumnName"], other["@IsWhere"] });
             }
         }
     }

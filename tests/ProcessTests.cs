@@ -148,6 +148,12 @@ namespace DBConversion.Tests
             Assert.Equal("1", Insert(requests, "xc_Data_38888", "InterventionCode", "1VA53LAPN").Parameters["@CIHIReturnStatus"]);
             Assert.Contains(requests, r => r.Sql.Contains("set IntervRevisionReason = isnull(rr.RecordID, 0)"));
             Assert.Contains(requests, r => r.Sql.Contains("PartOccurrence = dbo.xc_Get_CJRR_Occurrence(FileOccurrence, 3)"));
+            var mapping = requests.Where(r => r.Sql.StartsWith("insert into xc_Mapping") && r.Parameters["@AppID"] == "38888").Select(r => r.Parameters).ToList();
+            var part = mapping.Single(r => r["@CIHIID"] == "ProductNumber_23");
+            Assert.Equal(new[] { "VH_CJRR_Parts", "ProductNumber", "23" }, new[] { part["@TableName"], part["@ColumnName"], part["@Occurrence"] });
+            var cement = mapping.Single(r => r["@CIHIID"] == "Cement_02");
+            Assert.Equal(new[] { "VH_CJRR", "Cement", "2" }, new[] { cement["@TableName"], cement["@ColumnName"], cement["@Occurrence"] });
+            Assert.Equal("", mapping.Single(r => r["@CIHIID"] == "InterventionCode")["@TableName"]);
             Converted(requests, SubmissionType.NACRS, SubmissionType.NACRS_CJRR);
         }
 

@@ -8,18 +8,18 @@ namespace DBConversion
     /// DAD files also carry SDS data: a record whose institution INST_LookUp lists under the SDS
     /// link goes to the xc_Data_20000 tables, every other to the xc_Data_10000 ones, each field
     /// into the table its Name gives. The staging tables number no rows themselves, so one
-    /// importer numbers the records of all the run's files, separately per AppID.
+    /// importer numbers the records of all the run's files, DAD and SDS with one counter, so no
+    /// two records of a run share a RecordID (the key tables add both to one max AbstractID).
     /// </summary>
     public class cImportData_DAD : cImportData
     {
         private const string sqlSDSInstitutions = "select ValidateCode from INST_LookUp where FilterLink = 20000";
 
         private HashSet<string> SDSInstitutions { get; set; }
-        private Dictionary<SubmissionType, int> RecordIDs { get; set; }
+        private int RecordID { get; set; }
 
         public cImportData_DAD(ConnectionInfo conn, List<IModuleLayout> moduleLayoutList, bool xml) : base(conn, moduleLayoutList, xml)
         {
-            RecordIDs = new Dictionary<SubmissionType, int>();
         }
 
         protected override void Insert(IModuleLayout layout)
@@ -33,8 +33,7 @@ namespace DBConversion
                 }
 
             SubmissionType type = SDSInstitutions.Contains(layout.Records["InstitutionNumber"].Value) ? SubmissionType.SDS : SubmissionType.DAD;
-            RecordIDs[type] = (RecordIDs.ContainsKey(type) ? RecordIDs[type] : 0) + 1;
-            Insert(layout, RecordIDs[type], table => table.Replace(((int)SubmissionType.DAD).ToString(), ((int)type).ToString()));
+            Insert(layout, ++RecordID, table => table.Replace(((int)SubmissionType.DAD).ToString(), ((int)type).ToString()));
         }
     }
 }
