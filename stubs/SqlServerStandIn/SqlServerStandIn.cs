@@ -60,11 +60,6 @@ namespace SqlServerStandIn
             get { lock (requests) return new List<RecordedRequest>(requests); }
         }
 
-        public void Clear()
-        {
-            lock (requests) requests.Clear();
-        }
-
         public void Dispose()
         {
             listener.Stop();
