@@ -87,7 +87,8 @@ begin
 		where ValidateCode = @Institution
 		order by validTo desc
 
-    Insert into [dbo].[INST_Interchange]([RecordID], [InterchangeCode]) values(@RecordID, @Institution)
+    if exists (select * from [dbo].[INST_LookUp] where RecordID = @RecordID)
+        Insert into [dbo].[INST_Interchange]([RecordID], [InterchangeCode]) values(@RecordID, @Institution)
 
     insert into [dbo].[INST_Elements]([RecordID], [KeyCode], [KeyValue]) 
     select top 1 @RecordID, 'InstitutionType', InstitutionType
