@@ -268,8 +268,8 @@ end
 ";
 
         /// <summary>
-        /// Returns length of stay in minutes. Times without a colon are right-padded to 4 digits
-        /// and split as HH:MM, so '930' becomes '93:00', which isdate rejects. A missing time or an
+        /// Returns length of stay in minutes. Times without a colon are left-padded with zeros to 4 digits
+        /// and split as HH:MM, so '930' becomes '09:30'. A missing time or an
         /// invalid date gives null, zero minutes counts as 1, and a negative span gives null.
         /// </summary>
         private const string create_xc_fn_Calculate_LOS_Minute = @"
@@ -297,7 +297,7 @@ Los Hour : Calculate Los Hour for SDS
     begin
         if CHARINDEX(':', @AdmitTime, 1) = 0
         begin
-            if len( @AdmitTime ) between 1 and 3 set @AdmitTime = @AdmitTime + left( '0000', 4 - len( @AdmitTime ))
+            if len( @AdmitTime ) between 1 and 3 set @AdmitTime = left( '0000', 4 - len( @AdmitTime )) + @AdmitTime
             set @AdmitTime = left( @AdmitTime, 2) + ':' + substring( @AdmitTime, 3, 2)
         end
     end
@@ -305,7 +305,7 @@ Los Hour : Calculate Los Hour for SDS
     begin
         if CHARINDEX(':', @DischargeTime, 1) = 0
         begin
-            if len( @DischargeTime ) between 1 and 3 set @DischargeTime = @DischargeTime + left( '0000', 4 - len( @DischargeTime ))
+            if len( @DischargeTime ) between 1 and 3 set @DischargeTime = left( '0000', 4 - len( @DischargeTime )) + @DischargeTime
             set @DischargeTime = left( @DischargeTime, 2) + ':' + substring( @DischargeTime, 3, 2)
         end
     end
@@ -353,7 +353,7 @@ Los Hour : Calculate Los Hour for SDS
     begin
         if CHARINDEX(':', @AdmitTime, 1) = 0
         begin
-            if len( @AdmitTime ) between 1 and 3 set @AdmitTime = @AdmitTime + left( '0000', 4 - len( @AdmitTime ))
+            if len( @AdmitTime ) between 1 and 3 set @AdmitTime = left( '0000', 4 - len( @AdmitTime )) + @AdmitTime
             set @AdmitTime = left( @AdmitTime, 2) + ':' + substring( @AdmitTime, 3, 2)
         end
     end
@@ -361,7 +361,7 @@ Los Hour : Calculate Los Hour for SDS
     begin
         if CHARINDEX(':', @DischargeTime, 1) = 0
         begin
-            if len( @DischargeTime ) between 1 and 3 set @DischargeTime = @DischargeTime + left( '0000', 4 - len( @DischargeTime ))
+            if len( @DischargeTime ) between 1 and 3 set @DischargeTime = left( '0000', 4 - len( @DischargeTime )) + @DischargeTime
             set @DischargeTime = left( @DischargeTime, 2) + ':' + substring( @DischargeTime, 3, 2)
         end
     end
