@@ -25,7 +25,7 @@ namespace DBConversion
             layout.Add(new RecordLayout("RecordType", "RecordType", "RecordID", 0, 17, 1, 6));
             layout.Add(new RecordLayout("CoderNumber", "CoderNumber", "CoderNumber", 0, 18, 2, 7));
             layout.Add(new RecordLayout("ChartNumber", "ChartNumber", "ChartNumber", 0, 20, 10, 8));
-            layout.Add(new RecordLayout("Filler", "Filler", "Filler", 0, 30, 2771, 9));
+            layout.Add(new RecordLayout("Filler", "Filler", "Filler", 0, 30, 2750, 9));
             layout.Add(new RecordLayout("FileCreateDate", "FileCreateDate", "FileCreateDate", 0, 2780, 8, 10));
 
         }
