@@ -34,7 +34,7 @@ namespace DBConversion
 			// The medication fields begin at 45, where the deletion layout places its fiscal year,
 			// so everything after them moves right.
 			layout.Add(new RecordLayout("DrugIdentificationNumberDIN", "X70", "X70", 0, 45, 8, 6));
-			layout.Add(new RecordLayout("MedicationDose", "R2b", "R2b", 0, 53, 50, 7));
+			layout.Add(new RecordLayout("MedicationDose", "R2b", "R2b", 0, 53, 20, 7));
 			layout.Add(new RecordLayout("Form", "R2c", "R2c", 0, 73, 3, 8));
 			layout.Add(new RecordLayout("Frequency", "R2d", "R2d", 0, 76, 3, 9));
 			layout.Add(new RecordLayout("PRN", "R2e", "R2e", 0, 79, 1, 10));
