@@ -336,7 +336,7 @@ set @MaxID = isnull((select max(RecordID) from CPI_Record), 0)
 insert into CPI_Record([RecordID], [IsDelete], [ChartNumber], RegionID, HospitalID, OtherSystemMRN)
 select [RecordID] = z.SortOrder + @MaxID, [IsDelete] = 0, z.[ChartNumber], z.RegionID, z.HospitalID, a.OtherSystemMRN
 from xc_CPI_200000_ID z
-    inner join CCRS_Abstract a on a.RecordID = z.MaxID
+    left join CCRS_Abstract a on a.RecordID = z.MaxID
 
 Insert into [dbo].[CPI_Demographic]([RecordID], [LastName], [MiddleName], [FirstName], [MaidenName], [BirthDate], [BirthDateEstimated], [Gender], [ResidenceCode]) --[MaritalStatus], 
 select [RecordID] = z.SortOrder + @MaxID, [LastName], [MiddleName], [FirstName], [MaidenName], [BirthDate], 
