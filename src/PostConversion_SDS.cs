@@ -8,9 +8,9 @@ namespace DBConversion
     {
         #region SQL - Set LinkID
         /// <summary>
-        /// Gives visits that share a chart number and admit date the lowest RecordID in their group
-        /// as a common LinkID. Only rows with a non-blank encounter number and LinkID still 0 are
-        /// changed, so links already set are kept.
+        /// Gives visits that share a chart number, institution, admit date and encounter number the
+        /// lowest RecordID in their group as a common LinkID. Only rows with a non-blank encounter
+        /// number and LinkID still 0 are changed, so links already set are kept.
         /// </summary>
         private const string SetLinkID_Step_1 =
 @"Update r
@@ -24,6 +24,7 @@ from VH_Record r
     where x.AppType = 20000 and isnull(y.EncounterNumber, '') <> ''
     group by ChartNumber, InstitutionNumber, AdmitDate, EncounterNumber
     ) a on r.ChartNumber = a.ChartNumber and v.AdmitDate = a.AdmitDate
+            and v.EncounterNumber = a.EncounterNumber and v.InstitutionNumber = a.InstitutionNumber
 where r.AppType = 20000 and isnull(v.EncounterNumber, '') <> ''  and r.LinkID = 0 
 ";
         #endregion
