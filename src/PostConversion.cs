@@ -166,7 +166,7 @@ from (
 from (
     select z.ChartNumber, z.RegionID, z.HospitalID, z.VisitDate, MaxID = max(r.RecordID)
     from xc_CPI_100000 z
-        inner join VH_Record r on z.Chartnumber = r.ChartNumber and z.RegionID = r.RegionID
+        inner join VH_Record r on z.Chartnumber = r.ChartNumber and (z.RegionID = r.RegionID or (z.RegionID is null and r.RegionID is null))
         inner join VH_Visit v on r.RecordID = v.RecordID and z.VisitDate = v.VisitDate
     where PatientID is null and AppType = 100000 
     group by z.ChartNumber, z.RegionID, z.HospitalID, z.VisitDate) a";
@@ -174,7 +174,7 @@ from (
 from (
     select z.ChartNumber, z.RegionID, z.HospitalID, z.VisitDate, MaxID = max(r.RecordID)
     from xc_CPI_100000 z
-        inner join VH_Record r on z.Chartnumber = r.ChartNumber and z.HospitalID = r.HospitalID
+        inner join VH_Record r on z.Chartnumber = r.ChartNumber and (z.HospitalID = r.HospitalID or (z.HospitalID is null and r.HospitalID is null))
         inner join VH_Visit v on r.RecordID = v.RecordID and z.VisitDate = v.VisitDate
     where PatientID is null and AppType = 100000 
     group by z.ChartNumber, z.RegionID, z.HospitalID, z.VisitDate) a";

@@ -303,7 +303,7 @@ from (
     select r.ChartNumber, z.RegionID, z.HospitalID, MaxID = max(r.RecordID)
     from VH_Record r
         inner join VH_Visit v on r.RecordID = v.RecordID
-        inner join xc_CPI_200000 z on r.ChartNumber = z.ChartNumber and r.RegionID = z.RegionID and z.VisitDate = v.Admitdate
+        inner join xc_CPI_200000 z on r.ChartNumber = z.ChartNumber and (r.RegionID = z.RegionID or (r.RegionID is null and z.RegionID is null)) and z.VisitDate = v.Admitdate
     where PatientID is null and AppID in (200000, 200001) 
     group by r.ChartNumber, z.RegionID, z.HospitalID
 ) a
@@ -316,7 +316,7 @@ from (
     select r.ChartNumber, z.RegionID, z.HospitalID, MaxID = max(r.RecordID)
     from VH_Record r
         inner join VH_Visit v on r.RecordID = v.RecordID
-        inner join xc_CPI_200000 z on r.ChartNumber = z.ChartNumber and r.HospitalID = z.HospitalID and z.VisitDate = v.Admitdate
+        inner join xc_CPI_200000 z on r.ChartNumber = z.ChartNumber and (r.HospitalID = z.HospitalID or (r.HospitalID is null and z.HospitalID is null)) and z.VisitDate = v.Admitdate
     where PatientID is null and AppID in (200000, 200001) 
     group by r.ChartNumber, z.RegionID, z.HospitalID
 ) a
