@@ -456,7 +456,7 @@ end
 close cur_col
 deallocate cur_col
 ";
-        public static void Execute(ConnectionInfo conn, SubmissionType type, string useRegionProvider, string useHospitalProfile, string useRegionCoder, string useHospitalCoder)
+        public static void Execute(ConnectionInfo conn, SubmissionType type, string useRegionProvider, string useHospitalProvider, string useRegionCoder, string useHospitalCoder)
         {
             // Steps run strictly in this order. Step_6 needs xc_lookup_Add, xc_lookup_New and
             // xc_lookup_Temp to exist and expects New and Temp to start empty. The 3600-second
@@ -472,7 +472,7 @@ deallocate cur_col
             // replacements for "@RP", "@HP", "@RC" and "@HC" would also change any longer
             // identifier that starts with those letters. The batch currently declares none, so any
             // new variable added to it must avoid such names.
-            conn.ExecuteCommand(Step_6.Replace("@@@@", ((int)type).ToString()).Replace("@RP", ToFlag(useRegionProvider)).Replace("@HP", ToFlag(useHospitalProfile)).Replace("@RC", ToFlag(useRegionCoder)).Replace("@HC", ToFlag(useHospitalCoder)), 3600);
+            conn.ExecuteCommand(Step_6.Replace("@@@@", ((int)type).ToString()).Replace("@RP", ToFlag(useRegionProvider)).Replace("@HP", ToFlag(useHospitalProvider)).Replace("@RC", ToFlag(useRegionCoder)).Replace("@HC", ToFlag(useHospitalCoder)), 3600);
             // Removes the scratch tables once the run ends. xc_lookup_Add is kept, because it is
             // the log of added codes that can be reviewed later. If Step_6 throws, these two
             // cleanup lines are never reached. The next run still works because Step_2 and Step_4
