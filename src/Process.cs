@@ -619,7 +619,7 @@ namespace DBConversion
 				"    [R2c] = (select top 1 LU_R2c.RecordID from LU_LookUps LU_R2c where LU_R2c.ValidateCode = d.R2c and k.VisitDate between LU_R2c.ValidFrom and LU_R2c.ValidTo and LU_R2c.LookUpID = 302355), \r\n" +
 				"    [R2d] = (select top 1 LU_R2d.RecordID from LU_LookUps LU_R2d where LU_R2d.ValidateCode = d.R2d and k.VisitDate between LU_R2d.ValidFrom and LU_R2d.ValidTo and LU_R2d.LookUpID = 302356), \r\n" +
 				"    [R2e] = (select top 1 LU_R2e.RecordID from LU_LookUps LU_R2e where LU_R2e.ValidateCode = d.R2e and k.VisitDate between LU_R2e.ValidFrom and LU_R2e.ValidTo and LU_R2e.LookUpID = 302357), \r\n" +
-				"    [R2f] = (select top 1 LU_R2f.RecordID from LU_LookUps LU_R2f where LU_R2f.ValidateCode = d.R2f and k.VisitDate between LU_R2f.ValidFrom and LU_R2f.ValidTo and LU_R2f.LookUpID = 302357), \r\n" +
+				"    [R2f] = (select top 1 LU_R2f.RecordID from LU_LookUps LU_R2f where LU_R2f.ValidateCode = d.R2f and k.VisitDate between LU_R2f.ValidFrom and LU_R2f.ValidTo and LU_R2f.LookUpID = 302358), \r\n" +
 				"    [IsFile] = 1, \r\n" +
 				"    k.[X70Text]\r\n" +
 				"from xc_Data_399998_Key k\r\n" +
